@@ -1,0 +1,13 @@
+using System;
+
+[Serializable]
+public class guiObject2 : UnityEngine.MonoBehaviour
+{
+	public virtual void  Update ()
+	{
+	}
+	
+	public virtual void  Main ()
+	{
+	}
+}

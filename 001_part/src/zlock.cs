@@ -1,0 +1,14 @@
+using UnityEngine;
+
+// locks the rigidbody to the x and y axis, so that it only moves in the x,y unity plane. 
+public class zlock : MonoBehaviour {
+
+	public void FixedUpdate () {
+		rigidbody.position = new Vector3 (rigidbody.position.x, rigidbody.position.y, 0);
+		int zRot = 0;
+		Quaternion rotation = rigidbody.rotation;
+		rotation.z = zRot;
+		rigidbody.rotation = rotation;
+	
+	}
+}

@@ -1,0 +1,21 @@
+/*
+ * Clicking this object's collider loads the scene at build index 0.
+ */
+using UnityEngine;
+
+public class BackButton : MonoBehaviour
+{
+    public BackButton()
+    {
+    }
+
+    private void Start()
+    {
+    }
+
+    private void OnMouseDown()
+    {
+
+        Application.LoadLevel(0);
+    }
+}

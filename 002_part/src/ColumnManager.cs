@@ -1,0 +1,67 @@
+/*
+ * Creates one child column object per column the LevelStructure asks for and spaces them evenly
+ * along local X, centred on this object. The static instance is set in Awake. Start reads
+ * LevelStructure.instance and GameManager.instance, so both must exist by then.
+ */
+using System;
+using UnityEngine;
+
+public class ColumnManager : MonoBehaviour
+{
+
+    public static ColumnManager instance;
+    internal ColumnScript[] gameColumns;
+    internal int numberOfColumns;
+
+    public ColumnManager()
+    {
+    }
+
+    private void Awake()
+    {
+        // Set in Awake so other scripts can reach it in their own Start.
+        instance = this;
+    }
+
+    private void Start()
+    {
+        this.numberOfColumns = LevelStructure.instance.numberOfColumns;
+        this.gameColumns = new ColumnScript[this.numberOfColumns];
+        for (int i = 0; i < this.gameColumns.Length; i++)
+        {
+            GameObject gameObject = new GameObject();
+            this.gameColumns[i] = gameObject.AddComponent<ColumnScript>();
+            gameObject.transform.parent = base.transform;
+            gameObject.name = "Column " + i.ToString();
+        }
+        float num = 2.5f;
+        // Gives the leftmost offset so the columns centre on zero. Example with gap g: 3 columns
+        // give g, 0 and -g; 4 columns give 1.5g, 0.5g, -0.5g and -1.5g.
+        if (this.numberOfColumns % 2 == 1)
+        {
+            num = (float)(this.numberOfColumns / 2) * GameManager.instance.gapBetweenObjects;
+        }
+        else
+        {
+            num = (float)(this.numberOfColumns / 2) * GameManager.instance.gapBetweenObjects - GameManager.instance.gapBetweenObjects * 0.5f;
+        }
+        for (int j = 0; j < this.gameColumns.Length; j++)
+        {
+            if (j < this.numberOfColumns)
+            {
+                this.gameColumns[j].columnIndex = j;
+                this.gameColumns[j].transform.localPosition = new Vector3(num - (float)j * GameManager.instance.gapBetweenObjects, 0f, 0f);
+            }
+            else
+            {
+                UnityEngine.Object.Destroy(this.gameColumns[j].gameObject);
+            }
+        }
+        ColumnScript[] array = this.gameColumns;
+        this.gameColumns = new ColumnScript[this.numberOfColumns];
+        for (int k = 0; k < this.numberOfColumns; k++)
+        {
+            this.gameColumns[k] = array[k];
+        }
+    }
+}
