@@ -207,7 +207,7 @@ public class thirdCardDealerScript : MonoBehaviour {
 		{
 			if( eScript.playerHandType == thirdDealerHandType && eScript.playerHandNumber == thirdDealerHandNumber || 
 			    eScript.secondplayerHandNumber == thirdDealerHandNumber && eScript.secondplayerHandType == thirdDealerHandType ||
-			    eScript.dealerHandType == thirdDealerHandType && eScript.dealerHandNumber == thirdDealerHandNumber	||
+			    object.Equals(eScript.dealerHandType, thirdDealerHandType) && object.Equals(eScript.dealerHandNumber, thirdDealerHandNumber)	||
 			    eScript2.thirdPlayerHandType == thirdDealerHandType && eScript2.thirdPlayerHandNumber == thirdDealerHandNumber	||
 			    eScript3.fourthPlayerHandType == thirdDealerHandType && eScript3.fourthPlayerHandNumber == thirdDealerHandNumber	||
 			    eScript4.fifthPlayerHandNumber == thirdDealerHandNumber && eScript4.fifthPlayerHandType == thirdDealerHandType	||

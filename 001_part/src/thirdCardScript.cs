@@ -216,7 +216,7 @@ public class thirdCardScript : MonoBehaviour {
 		{
 			if(		eScript.playerHandType == thirdPlayerHandType && eScript.playerHandNumber == thirdPlayerHandNumber || 
 				eScript.secondplayerHandNumber == thirdPlayerHandNumber && eScript.secondplayerHandType == thirdPlayerHandType||
-				eScript.dealerHandType == thirdPlayerHandType && eScript.dealerHandNumber == thirdPlayerHandNumber	||
+				object.Equals(eScript.dealerHandType, thirdPlayerHandType) && object.Equals(eScript.dealerHandNumber, thirdPlayerHandNumber)	||
 				eScript2.firstDealerHandType == thirdPlayerHandType && eScript2.firstDealerHandNumber == thirdPlayerHandNumber )
 			{
 				// On a repeat, any clone named thirdCard(Clone) is destroyed and three is set, so

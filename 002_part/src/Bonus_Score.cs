@@ -14,7 +14,7 @@ public class Bonus_Score : MonoBehaviour {
 	
 	//update the player's current score
 	public void updateScoreBy(int deltaScore) {
-		Score.score += deltaScore;
+		ScoreManipulator.score += deltaScore;
 	}
 	
 	

@@ -1,7 +1,7 @@
 /*
  * Creates one child column object per column the LevelStructure asks for and spaces them evenly
  * along local X, centred on this object. The static instance is set in Awake. Start reads
- * LevelStructure.instance and GameManager.instance, so both must exist by then.
+ * LevelStructure.instance and GameManager3.instance, so both must exist by then.
  */
 using System;
 using UnityEngine;
@@ -39,18 +39,18 @@ public class ColumnManager : MonoBehaviour
         // give g, 0 and -g; 4 columns give 1.5g, 0.5g, -0.5g and -1.5g.
         if (this.numberOfColumns % 2 == 1)
         {
-            num = (float)(this.numberOfColumns / 2) * GameManager.instance.gapBetweenObjects;
+            num = (float)(this.numberOfColumns / 2) * GameManager3.instance.gapBetweenObjects;
         }
         else
         {
-            num = (float)(this.numberOfColumns / 2) * GameManager.instance.gapBetweenObjects - GameManager.instance.gapBetweenObjects * 0.5f;
+            num = (float)(this.numberOfColumns / 2) * GameManager3.instance.gapBetweenObjects - GameManager3.instance.gapBetweenObjects * 0.5f;
         }
         for (int j = 0; j < this.gameColumns.Length; j++)
         {
             if (j < this.numberOfColumns)
             {
                 this.gameColumns[j].columnIndex = j;
-                this.gameColumns[j].transform.localPosition = new Vector3(num - (float)j * GameManager.instance.gapBetweenObjects, 0f, 0f);
+                this.gameColumns[j].transform.localPosition = new Vector3(num - (float)j * GameManager3.instance.gapBetweenObjects, 0f, 0f);
             }
             else
             {

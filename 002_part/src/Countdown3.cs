@@ -2,12 +2,12 @@ using UnityEngine;
 using System.Security.Cryptography;
 
 public class Countdown3 : MonoBehaviour {
-	public static int score = SlotMachineProgram.score;
+	public static int score = ScoreManipulator.score;
 	public float timeLeft = 50;
 
 	public void updateScoreBy(int deltaScore)
 	{
-		SlotMachineProgram.score += deltaScore;
+		ScoreManipulator.score += deltaScore;
 	}
 	public void Update(){
 		timeLeft -= Time.deltaTime;

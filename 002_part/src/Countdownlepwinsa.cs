@@ -3,7 +3,7 @@ using System.Security.Cryptography;
 using PreviewLabs;
 
 public class Countdownlepwinsa : MonoBehaviour {
-	public static int score = SlotMachineProgram.score;
+	public static int score = ScoreManipulator.score;
 	public int howMuchIWillPlus3;
 	public int howMuchIWillPlus2;
 	public int howMuchIWillMinus;
@@ -22,7 +22,7 @@ public class Countdownlepwinsa : MonoBehaviour {
 	}
 	public void updateScoreBy(int deltaScore)
 	{
-		SlotMachineProgram.score += deltaScore;
+		ScoreManipulator.score += deltaScore;
 	}
 	void Awake(){
 	} 

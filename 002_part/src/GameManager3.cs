@@ -59,7 +59,7 @@ public class GameManager3 : MonoBehaviour
 
 	public void updatewinmeter2By (int deltaScore)
 	{
-		winmeterlower.winmeter2 += deltaScore;
+		winmeter.winmeter2 += deltaScore;
 	}
 
 	public void MinusScore(int scoreToMinus)
@@ -125,7 +125,7 @@ public class GameManager3 : MonoBehaviour
 
 		// The label is written before the increments below, so it shows the win meter as it stood
 		// before this call.
-		scoreText.text = "Win Meter : " + winmeterlower.winmeter2;
+		scoreText.text = "Win Meter : " + winmeter.winmeter2;
 		PlusScore2(howMuchIWillPlus2);
 		updatewinmeter2By(howMuchIWillPlus2);
 		PreviewLabs.PlayerPrefs.SetInt("score", ScoreManipulator.score);
