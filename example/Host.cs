@@ -141,7 +141,8 @@ public class Host
         {
             IEnumerable<string> fields = c.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public).Where(f => f.DeclaringType != typeof(Component))
                 .Select(f => f.Name + "=" + Text(f.GetValue(c)));
-            output.WriteLine("  " + c.GetType().Name + ": " + string.Join(", ", fields));
+            Behaviour b = c as Behaviour;
+            output.WriteLine("  " + c.GetType().Name + (b != null && !b.enabled ? " (disabled)" : "") + ": " + string.Join(", ", fields));
         }
     }
 

@@ -17,6 +17,10 @@ static class Program
         Host host = new Host(Console.Out, seed);
         host.Run("load " + scene);
         string line;
-        while ((line = Console.ReadLine()) != null) host.Run(line);
+        while ((line = Console.ReadLine()) != null)
+        {
+            try { host.Run(line); }
+            catch (ArgumentException e) { Console.WriteLine("error: " + e.Message); }
+        }
     }
 }

@@ -44,7 +44,7 @@ namespace UnityEngine
     {
         public bool enabled = true;
         Material own;
-        public Material sharedMaterial;
+        public Material sharedMaterial = new Material();
         // The first use gives this renderer its own copy of the shared material.
         public Material material
         {
