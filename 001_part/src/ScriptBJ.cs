@@ -190,6 +190,7 @@ public class ScriptBJ : MonoBehaviour
             makeThePlayerFirstCard = false;
         }
         
+        if (firstCD != null) {
         if (playerHandType == 1)
         {
             if (playerHandNumber == 1)
@@ -309,6 +310,7 @@ public class ScriptBJ : MonoBehaviour
                 firstCD.renderer.material.mainTexture = thirteenD;
 
         }
+        }
       //SECOND CARD:
         GameObject x, y;
 
@@ -331,6 +333,7 @@ public class ScriptBJ : MonoBehaviour
             secondCD = (GameObject)Instantiate(cardSecond, new Vector3(transform.position.x, transform.position.y + 1, transform.position.z + 0.2f), Quaternion.identity);
             makeThePlayerSecondCard = false;
         }
+        if (secondCD == null) return;
         if (secondplayerHandType == 1)
         {
             if (secondplayerHandNumber == 1)
