@@ -13,6 +13,7 @@ public static partial class Scenes
     static readonly Dictionary<string, System.Action> builders = new Dictionary<string, System.Action>
     {
         { "BJ", BJ },
+        { "cards", Cards },
     };
 
     // An unknown name gives an empty scene.

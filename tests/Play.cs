@@ -14,10 +14,11 @@ static class Play
     }
 
     public static Host Host;
+    public static StringWriter Output;
 
     public static string Run(string scene, string commands, int seed = 1)
     {
-        StringWriter output = new StringWriter();
+        StringWriter output = Output = new StringWriter();
         Host = new Host(output, seed);
         Host.Run("load " + scene);
         foreach (string line in commands.Split('\n')) Host.Run(line);
