@@ -14,6 +14,7 @@ public static partial class Scenes
     {
         { "BJ", BJ },
         { "cards", Cards },
+        { "balls", Balls },
     };
 
     // An unknown name gives an empty scene.

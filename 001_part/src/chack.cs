@@ -54,7 +54,7 @@ public class chack : MonoBehaviour
                     if (count)
                     {
                         clickdetecting.destroyed += 1;
-                        if (Time.timeScale != 0) StartCoroutine(((clickdetecting)Camera.main.GetComponent(typeof(clickdetecting))).scoresCalculation());
+                        if (Time.timeScale != 0) ((clickdetecting)Camera.main.GetComponent(typeof(clickdetecting))).StartCoroutine(((clickdetecting)Camera.main.GetComponent(typeof(clickdetecting))).scoresCalculation());
                         count = false;
                     }
                     Destroy(this.gameObject);
