@@ -15,6 +15,7 @@ public static partial class Scenes
         { "BJ", BJ },
         { "cards", Cards },
         { "balls", Balls },
+        { "puzzle", Puzzle },
     };
 
     // An unknown name gives an empty scene.

@@ -89,7 +89,7 @@ namespace UnityEngine
                 return new Vector3(Deg(ex), Deg(ey), Deg(ez));
             }
         }
-        static float Deg(double r) { double d = r * 180 / Math.PI; if (d < -1e-4) d += 360; return (float)Math.Round(d, 3); }
+        static float Deg(double r) { double d = r * 180 / Math.PI; if (d < -1e-4) d += 360; return (float)(Math.Round(d, 3) + 0.0); }
         public static Quaternion operator *(Quaternion a, Quaternion b)
         {
             return new Quaternion(
