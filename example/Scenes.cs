@@ -16,6 +16,7 @@ public static partial class Scenes
         { "cards", Cards },
         { "balls", Balls },
         { "puzzle", Puzzle },
+        { "02luckylep", LuckyLeprechaun },
     };
 
     // An unknown name gives an empty scene.
