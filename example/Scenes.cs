@@ -17,6 +17,8 @@ public static partial class Scenes
         { "balls", Balls },
         { "puzzle", Puzzle },
         { "02luckylep", LuckyLeprechaun },
+        { "candy20", Candy20 },
+        { "candy20sa", Candy20sa },
     };
 
     // An unknown name gives an empty scene.

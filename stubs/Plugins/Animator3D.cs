@@ -25,8 +25,7 @@ namespace Assets.Plugins.Drop3DEffects.Scripts
         {
             foreach (GameObject g in Engine.Objects)
                 if (g.name == name && g.activeInHierarchy)
-                    foreach (Animator3D a in g.GetComponentsInChildren(typeof(Animator3D)))
-                        if (a.gameObject == g) a.Run();
+                    foreach (Animator3D a in g.GetComponents(typeof(Animator3D))) a.Run();
         }
     }
 }
