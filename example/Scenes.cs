@@ -19,6 +19,7 @@ public static partial class Scenes
         { "02luckylep", LuckyLeprechaun },
         { "candy20", Candy20 },
         { "candy20sa", Candy20sa },
+        { "wheel", Wheel },
     };
 
     // An unknown name gives an empty scene.
