@@ -53,7 +53,7 @@ public class Host
                 else Named(w[1]).SendMessage(w[2]);
                 break;
             case "wait": Wait(F(w[1])); break;
-            case "show": if (w.Length > 1) ShowObject(Named(w[1])); else Show(); break;
+            case "show": if (w.Length > 1) ShowObject(Named(rest)); else Show(); break;
             default: output.WriteLine("unknown command: " + w[0]); break;
         }
     }

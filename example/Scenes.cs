@@ -20,6 +20,7 @@ public static partial class Scenes
         { "candy20", Candy20 },
         { "candy20sa", Candy20sa },
         { "wheel", Wheel },
+        { "bonus", Bonus },
     };
 
     // An unknown name gives an empty scene.

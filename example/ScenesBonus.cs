@@ -24,4 +24,15 @@ public static partial class Scenes
         Make("Cube", new Vector3(4, 0, -2), typeof(BoxCollider)).tag = "Cube";
         Make("pointRay", new Vector3(2, 0, -5), typeof(PointRay));
     }
+
+    static void Bonus()
+    {
+        GameObject round = Make("bonusRound", Vector3.zero, typeof(GUIText), typeof(GameManager3), typeof(LevelStructure), typeof(ColumnManager), typeof(GamePrefabs));
+        round.GetComponent<GameManager3>().howMuchIWillPlus2 = 50;
+        round.GetComponent<LevelStructure>().numberOfColumns = 4;
+        round.GetComponent<LevelStructure>().numberOfRows = 5;
+        Make("Score Text", new Vector3(0, 4, 0), typeof(TextMesh));
+        Make("Jelly Text", new Vector3(0, 3, 0), typeof(TextMesh));
+        Make("Credits Text", new Vector3(0, 2, 0), typeof(TextMesh));
+    }
 }
