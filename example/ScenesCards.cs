@@ -43,7 +43,6 @@ public static partial class Scenes
     static GUITexture Picture(string name)
     {
         GameObject g = Make(name, Vector3.zero, typeof(GUITexture));
-        g.GetComponent<GUITexture>().texture = Texture(name);
         g.active = false;
         return g.GetComponent<GUITexture>();
     }

@@ -22,7 +22,7 @@ public class BallsTests
     public void ClicksPopTouchingGroupsAndALoneClickCostsTen()
     {
         Play.Run("balls", "wait 1", 2);
-        Assert.Equal(3, Container.transform.childCount);
+        Assert.Equal(3, Container.transform.Cast<Transform>().Count());
         Assert.All(Container.transform.Cast<Transform>(), b => Assert.True(b.position.y == 3 && b.position.x >= -0.8f && b.position.x <= 1.3f));
         Table();
         GameObject[] reds = { Ball(0, 0, 0), Ball(0, 0.25f, 0), Ball(0, 0.5f, 0) };
@@ -116,9 +116,9 @@ public class BallsTests
         Assert.Equal("You Won!", GameObject.Find("win").guiText.text);
         Assert.False(Camera.main.GetComponent<clickdetecting>().enabled);
         Assert.False(Container.GetComponent<instantiate>().enabled);
-        Assert.Equal(1, Container.transform.childCount);
+        Assert.Single(Container.transform.Cast<Transform>());
         Play.Host.Wait(1.6f);
-        Assert.Equal(0, Container.transform.childCount);
+        Assert.Empty(Container.transform.Cast<Transform>());
     }
 
     [Fact]

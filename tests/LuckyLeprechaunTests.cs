@@ -24,23 +24,16 @@ public class LuckyLeprechaunTests
         Assert.False(Host.Named("speed_3").active);
     }
 
-    [Fact]
-    public void APairPaysThePairWin()
+    [Theory]
+    [InlineData(8, true, 1020, 150)]
+    [InlineData(1, false, 990, 0)]
+    public void APairPaysThePairWinAndNoPairCostsTheStake(int seed, bool pair, int credits, int meter)
     {
-        Spin(8, "wait 13");
-        Assert.Equal(Icon("roll_1"), Icon("roll_2"));
+        Spin(seed, "wait 13");
+        Assert.Equal(pair, Icon("roll_1") == Icon("roll_2"));
         Assert.NotEqual(Icon("roll_2"), Icon("roll_3"));
-        Assert.Equal(1020, ScoreManipulator.score);
-        Assert.Equal(150, winmeter.winmeter2);
-    }
-
-    [Fact]
-    public void NoPairCostsTheStake()
-    {
-        Spin(1, "wait 13");
-        Assert.NotEqual(Icon("roll_1"), Icon("roll_2"));
-        Assert.Equal(990, ScoreManipulator.score);
-        Assert.Equal(0, winmeter.winmeter2);
+        Assert.Equal(credits, ScoreManipulator.score);
+        Assert.Equal(meter, winmeter.winmeter2);
     }
 
     [Fact]

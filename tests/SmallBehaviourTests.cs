@@ -45,7 +45,7 @@ public class SmallBehaviourTests
     public void SpinTiltAndFlowMoveBySeconds()
     {
         Play.Run("", "add spin ObjectSpin\nset spin.ObjectSpin.DegreesY 90\nadd tilt accelorometer\ntilt 0.5\nadd flow MeshRenderer SlotSpeedFlow\nwait 1");
-        Assert.Equal(90, Host.Named("spin").transform.eulerAngles.y, 1);
+        Assert.Equal(90, Host.Named("spin").transform.rotation.eulerAngles.y, 1);
         Assert.Equal(-5, Host.Named("tilt").transform.position.x, 1);
         Assert.Equal(10, Host.Named("flow").renderer.sharedMaterial.GetTextureOffset("_MainTex").y, 1);
         Play.Run("", "tilt 0");

@@ -190,10 +190,8 @@ namespace UnityEngine
         public bool isPlaying { get { return playing && !paused && clip != null && (loop || Time.time - startTime < clip.length); } }
         // Play after Pause resumes, as in Unity.
         public void Play() { if (!paused || !playing) startTime = Time.time; playing = true; paused = false; }
-        public void Stop() { playing = paused = false; }
         public void Pause() { paused = true; }
         public void PlayOneShot(AudioClip c) { lastOneShot = c; }
-        public void PlayOneShot(AudioClip c, float volumeScale) { lastOneShot = c; }
     }
 
     public class AnimationClip : Object
@@ -235,10 +233,7 @@ namespace UnityEngine
         public Material material { get { return mat ?? (mat = new Material()); } set { mat = value; } }
         internal override void Cloned() { mat = mat == null ? null : new Material(mat); }
     }
-    public class GUITexture : Behaviour
-    {
-        public Texture texture;
-    }
+    public class GUITexture : Behaviour { }
     public class TextMesh : Component
     {
         public string text = "";
@@ -267,16 +262,16 @@ namespace UnityEngine
         public static void EndHorizontal() { }
     }
 
-    public enum KeyCode { None, Escape, Space, Q, E, Mouse0, Mouse1, Mouse2, Mouse3 }
+    public enum KeyCode { None, Escape, Space }
 
     // Input comes from the host: a key or button is down in the frame of its press and up in the
     // frame of its release; mouse buttons are the keys "mouse 0", "mouse 1", ...
     public static class Input
     {
-        internal static HashSet<string> held = new HashSet<string>(), pressed = new HashSet<string>(), released = new HashSet<string>();
+        internal static HashSet<string> pressed = new HashSet<string>(), released = new HashSet<string>();
         public static Vector3 mousePosition;
         public static Vector3 acceleration;
-        internal static string Name(KeyCode k) { string n = k.ToString().ToLowerInvariant(); return n.StartsWith("mouse") ? "mouse " + n.Substring(5) : n; }
+        static string Name(KeyCode k) { return k.ToString().ToLowerInvariant(); }
         static string Button(string b) { return b == "Fire1" ? "mouse 0" : b; }
         public static bool GetKeyDown(string key) { return pressed.Contains(key); }
         public static bool GetKeyDown(KeyCode key) { return pressed.Contains(Name(key)); }

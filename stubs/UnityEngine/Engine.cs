@@ -39,8 +39,8 @@ namespace UnityEngine
         // ---- the host's side
         public static GameObject Prefab(GameObject g) { g.prefab = true; return g; }
         public static List<GameObject> Objects { get { return objects.Where(g => g.InScene).ToList(); } }
-        public static void KeyDown(string key) { Input.pressed.Add(key); Input.held.Add(key); }
-        public static void KeyUp(string key) { Input.released.Add(key); Input.held.Remove(key); }
+        public static void KeyDown(string key) { Input.pressed.Add(key); }
+        public static void KeyUp(string key) { Input.released.Add(key); }
         public static void PressGui(string label) { guiPressed.Add(label); }
         public static void Log(string line) { LogHandler(line); }
 

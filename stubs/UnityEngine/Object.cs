@@ -55,10 +55,8 @@ namespace UnityEngine
         public Transform transform { get { return (Transform)components[0]; } }
         internal bool InScene { get { Transform t = transform; while (t.parentT != null) t = t.parentT; return !t.go.prefab && !destroyed; } }
         public bool activeInHierarchy { get { return activeFlag && (transform.parentT == null || transform.parentT.go.activeInHierarchy); } }
-        public bool activeSelf { get { return activeFlag; } }
         // Unity 4: reads and sets this object's own flag.
         public bool active { get { return activeFlag; } set { SetActive(value, false); } }
-        public void SetActive(bool value) { SetActive(value, false); }
         public void SetActiveRecursively(bool value) { SetActive(value, true); }
         void SetActive(bool value, bool recursive)
         {
@@ -122,7 +120,6 @@ namespace UnityEngine
         public T GetComponent<T>() where T : Component { return go.GetComponent<T>(); }
         public Component GetComponent(string type) { return go.GetComponent(type); }
         public Component[] GetComponentsInChildren(Type type) { return go.GetComponentsInChildren(type); }
-        public void SendMessage(string methodName, object value) { go.SendMessage(methodName, value); }
         public Renderer renderer { get { return go.renderer; } }
         public AudioSource audio { get { return go.audio; } }
         public Animation animation { get { return go.animation; } }
@@ -155,7 +152,6 @@ namespace UnityEngine
             get { return parentT == null ? localRot : parentT.rotation * localRot; }
             set { localRot = parentT == null ? value : Quaternion.Inverse(parentT.rotation) * value; }
         }
-        public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
         public Vector3 forward { get { return rotation * Vector3.forward; } }
         public Vector3 right { get { return rotation * Vector3.right; } }
         public Vector3 up { get { return rotation * Vector3.up; } }
@@ -189,7 +185,6 @@ namespace UnityEngine
         public void Rotate(Vector3 eulers) { Rotate(eulers.x, eulers.y, eulers.z); }
         public void Translate(Vector3 v) { position = position + rotation * v; }
         public Transform FindChild(string name) { return children.FirstOrDefault(c => c.name == name && !c.destroyed); }
-        public int childCount { get { return children.Count; } }
         public IEnumerator GetEnumerator() { return children.ToArray().GetEnumerator(); }
     }
 
@@ -209,7 +204,6 @@ namespace UnityEngine
         public Coroutine StartCoroutine(IEnumerator routine) { return Engine.StartRoutine(this, routine, null); }
         public Coroutine StartCoroutine(string methodName) { return Engine.StartRoutine(this, (IEnumerator)Engine.Call(this, methodName, null, false), methodName); }
         public void StopCoroutine(string methodName) { Engine.StopRoutines(this, methodName); }
-        public void StopAllCoroutines() { Engine.StopRoutines(this, null); }
         internal override void Cloned() { awoken = started = false; }
     }
 
