@@ -8,7 +8,9 @@ using Xunit;
 
 static class Play
 {
-    static Play()
+    // Before any test touches the saved preferences, they go to a folder of this run's own.
+    [System.Runtime.CompilerServices.ModuleInitializer]
+    internal static void Init()
     {
         Application.persistentDataPath = Path.Combine(Path.GetTempPath(), "casino-tests-" + Guid.NewGuid().ToString("N"));
     }
