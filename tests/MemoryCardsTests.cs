@@ -14,7 +14,14 @@ public class MemoryCardsTests
     [Fact]
     public void ClickingEveryPairWinsAndLoadsLevel2()
     {
-        Play.Run("cards", "wait 4", 5);
+        Play.Run("cards", "wait 2", 5);
+        GameObject dealt = GameObject.FindGameObjectsWithTag("Cards").First(c => c.name.EndsWith("(Clone)"));
+        Assert.Equal("reveal", dealt.animation.lastPlayed);
+        Assert.False(GameObject.Find("shadowPlane(Clone)").renderer.enabled);
+        Play.Host.Wait(2);
+        Assert.Equal("hide", dealt.animation.lastPlayed);
+        Assert.True(GameObject.Find("shadowPlane(Clone)").renderer.enabled);
+        Assert.Null(dealt.GetComponent<cardReveal>());
         Assert.Null(GameObject.Find("allCards"));
         var pairs = GameObject.FindGameObjectsWithTag("Cards").GroupBy(c => c.name).ToList();
         Assert.Equal(10, pairs.Count);

@@ -44,7 +44,10 @@ public class SmallBehaviourTests
     [Fact]
     public void SpinTiltAndFlowMoveBySeconds()
     {
-        Play.Run("", "add spin ObjectSpin\nset spin.ObjectSpin.DegreesY 90\nadd tilt accelorometer\ntilt 0.5\nadd flow MeshRenderer SlotSpeedFlow\nwait 1");
+        Play.Run("", "add spin ObjectSpin\nset spin.ObjectSpin.DegreesY 90\nadd tilt accelorometer\ntilt 0.5\nadd flow MeshRenderer SlotSpeedFlow");
+        Host.Named("spin").transform.localRotation = Quaternion.Euler(0, 0, 45);
+        Play.Host.Wait(1);
+        Assert.Equal(0, Host.Named("spin").transform.rotation.eulerAngles.z, 1);
         Assert.Equal(90, Host.Named("spin").transform.rotation.eulerAngles.y, 1);
         Assert.Equal(-5, Host.Named("tilt").transform.position.x, 1);
         Assert.Equal(10, Host.Named("flow").renderer.sharedMaterial.GetTextureOffset("_MainTex").y, 1);
