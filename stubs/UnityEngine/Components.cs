@@ -274,8 +274,6 @@ namespace UnityEngine
         static string Name(KeyCode k) { return k.ToString().ToLowerInvariant(); }
         static string Button(string b) { return b == "Fire1" ? "mouse 0" : b; }
         public static bool GetKeyDown(string key) { return pressed.Contains(key); }
-        public static bool GetKeyDown(KeyCode key) { return pressed.Contains(Name(key)); }
-        public static bool GetKeyUp(string key) { return released.Contains(key); }
         public static bool GetKeyUp(KeyCode key) { return released.Contains(Name(key)); }
         public static bool GetMouseButtonDown(int button) { return pressed.Contains("mouse " + button); }
         public static bool GetButtonDown(string button) { return pressed.Contains(Button(button)); }
