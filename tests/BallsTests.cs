@@ -41,15 +41,17 @@ public class BallsTests
         Assert.Equal("7", Score);
     }
 
+    // A line clicked at its oldest or at its newest ball pops whole.
     [Theory]
-    [InlineData(4, "50")]
-    [InlineData(8, "250")]
-    [InlineData(10, "300")]
-    public void AGroupPaysByItsSize(int size, string paid)
+    [InlineData(4, "0,0,0", "50")]
+    [InlineData(4, "0.75,0,0", "50")]
+    [InlineData(8, "0,0,0", "250")]
+    [InlineData(10, "0,0,0", "300")]
+    public void AGroupPaysByItsSize(int size, string clicked, string paid)
     {
         Table();
         for (int i = 0; i < size; i++) Ball(1, 0.25f * i, 0);
-        Play.Host.Run("click 0,0,0");
+        Play.Host.Run("click " + clicked);
         Play.Host.Wait(0.5f);
         Assert.Equal(paid, Score);
     }

@@ -1,5 +1,6 @@
 using UnityEngine; 
 using System.Collections;
+using System.Linq;
 
 public class winLost : MonoBehaviour {
 	public GUIText scores; 
@@ -52,7 +53,7 @@ public class winLost : MonoBehaviour {
 	public IEnumerator Destroying(){
 		// loops through all the chilren gameObject
 		// then destroys them
-		foreach (Transform child in container.transform) { 
+		foreach (Transform child in container.transform.Cast<Transform>().ToList()) { 
 			Destroy(child.gameObject);
 			
 			//variables for modifying colors of each circle

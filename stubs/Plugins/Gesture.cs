@@ -1,5 +1,5 @@
 // Small working replacement for the Gesture plugin's events. The real plugin raises them from
-// touches; here the host raises them with Pinch and Drag.
+// touches; here nothing in the game or the host does: only the tests call Pinch and Drag.
 public class DragInfo
 {
 }

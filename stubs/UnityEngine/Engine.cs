@@ -275,15 +275,21 @@ namespace UnityEngine
                 if (Find(b.GetType(), name) != null) { received = true; Message(b, name, arg, hasArg); }
             if (!received && required) Log("error: SendMessage " + name + " has no receiver!");
         }
+        // Passes go on until one starts nothing: a behaviour enabled or created during a Start
+        // gets its own Start before any Update.
         static void RunStarts()
         {
-            foreach (MonoBehaviour b in SceneObjects().SelectMany(Behaviours).ToList())
-                if (b.awoken && !b.started && b.enabled && Alive(b))
-                {
-                    b.started = true;
-                    Message(b, "Start", null, false);
-                    Message(b, "Main", null, false);
-                }
+            for (bool more = true; more; )
+            {
+                more = false;
+                foreach (MonoBehaviour b in SceneObjects().SelectMany(Behaviours).ToList())
+                    if (b.awoken && !b.started && b.enabled && Alive(b))
+                    {
+                        more = b.started = true;
+                        Message(b, "Start", null, false);
+                        Message(b, "Main", null, false);
+                    }
+            }
         }
         static bool Alive(MonoBehaviour b) { return !b.destroyed && !b.go.destroyed && b.go.InScene && b.go.activeInHierarchy; }
         static void Each(string name)

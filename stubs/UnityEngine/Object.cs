@@ -185,7 +185,8 @@ namespace UnityEngine
         public void Rotate(Vector3 eulers) { Rotate(eulers.x, eulers.y, eulers.z); }
         public void Translate(Vector3 v) { position = position + rotation * v; }
         public Transform FindChild(string name) { return children.FirstOrDefault(c => c.name == name && !c.destroyed); }
-        public IEnumerator GetEnumerator() { return children.ToArray().GetEnumerator(); }
+        // Walks the live list by index, as Unity's enumerator does.
+        public IEnumerator GetEnumerator() { for (int i = 0; i < children.Count; i++) yield return children[i]; }
     }
 
     public class Behaviour : Component
