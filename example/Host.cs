@@ -53,7 +53,7 @@ public class Host
                 else Named(w[1]).SendMessage(w[2]);
                 break;
             case "wait": Wait(F(w[1])); break;
-            case "show": if (w.Length > 1) ShowObject(Named(rest)); else Show(); break;
+            case "show": if (w.Length > 1) foreach (GameObject o in AllNamed(rest)) ShowObject(o); else Show(); break;
             default: output.WriteLine("unknown command: " + w[0]); break;
         }
     }
@@ -72,11 +72,14 @@ public class Host
         Engine.Frame(FrameTime);
     }
 
-    public static GameObject Named(string name)
+    public static GameObject Named(string name) { return AllNamed(name)[0]; }
+
+    // Every object of that name, oldest first; none is an error.
+    static List<GameObject> AllNamed(string name)
     {
-        GameObject g = Engine.Objects.FirstOrDefault(o => o.name == name);
-        if (g == null) throw new ArgumentException("no object named " + name);
-        return g;
+        List<GameObject> all = Engine.Objects.Where(o => o.name == name).ToList();
+        if (all.Count == 0) throw new ArgumentException("no object named " + name);
+        return all;
     }
 
     static Type TypeNamed(string name)
@@ -89,17 +92,21 @@ public class Host
 
     static float F(string s) { return float.Parse(s, CultureInfo.InvariantCulture); }
 
-    // NAME.TYPE.member VALUE, as the inspector would; a reference takes the object of that name.
+    // NAME.TYPE.member[.member...] VALUE, as the inspector would; a reference takes the object of
+    // that name. The members before the last lead into the objects they refer to.
     void Set(string path, string value)
     {
         string[] p = path.Split('.');
-        Component c = Named(p[0]).GetComponent(p[1]) ?? Named(p[0]).GetComponent(TypeNamed(p[1]));
-        MemberInfo m = c.GetType().GetMember(p[2], BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).First();
-        FieldInfo f = m as FieldInfo;
-        PropertyInfo prop = m as PropertyInfo;
-        Type type = f != null ? f.FieldType : prop.PropertyType;
-        object v = Value(type, value);
-        if (f != null) f.SetValue(c, v); else prop.SetValue(c, v);
+        object c = Named(p[0]).GetComponent(p[1]) ?? Named(p[0]).GetComponent(TypeNamed(p[1]));
+        for (int i = 2; i < p.Length; i++)
+        {
+            MemberInfo m = c.GetType().GetMember(p[i], BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).First();
+            FieldInfo f = m as FieldInfo;
+            PropertyInfo prop = m as PropertyInfo;
+            if (i < p.Length - 1) { c = f != null ? f.GetValue(c) : prop.GetValue(c); continue; }
+            object v = Value(f != null ? f.FieldType : prop.PropertyType, value);
+            if (f != null) f.SetValue(c, v); else prop.SetValue(c, v);
+        }
     }
 
     static object Value(Type type, string s)
@@ -111,6 +118,8 @@ public class Host
         if (type.IsEnum) return Enum.Parse(type, s);
         if (type == typeof(GameObject)) return Named(s);
         if (typeof(Component).IsAssignableFrom(type)) return Named(s).GetComponent(type);
+        // Vector2, Vector3, Color: numbers separated by spaces.
+        if (type.IsValueType) return Activator.CreateInstance(type, s.Split(' ').Select(n => (object)F(n)).ToArray());
         int i;
         float x;
         if (int.TryParse(s, out i)) return i;
@@ -141,6 +150,8 @@ public class Host
         {
             IEnumerable<string> fields = c.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public).Where(f => f.DeclaringType != typeof(Component))
                 .Select(f => f.Name + "=" + Text(f.GetValue(c)));
+            if (c is GUIText) fields = fields.Concat(new[] { "colour=" + ((GUIText)c).material.color });
+            if (c is AudioSource) fields = fields.Concat(new[] { "isPlaying=" + ((AudioSource)c).isPlaying });
             Behaviour b = c as Behaviour;
             output.WriteLine("  " + c.GetType().Name + (b != null && !b.enabled ? " (disabled)" : "") + ": " + string.Join(", ", fields));
         }

@@ -57,9 +57,8 @@ public class SmallBehaviourTests
     [Fact]
     public void TkFadesInThenOutAndLoadsLevel1()
     {
-        Play.Run("", "add tk MeshRenderer tk");
+        Play.Run("", "add tk MeshRenderer tk\nset tk.MeshRenderer.sharedMaterial.color 1 1 1 0.5");
         Material m = Host.Named("tk").renderer.material;
-        m.color = new Color(1, 1, 1, 0.5f);
         Play.Host.Wait(1);
         Assert.Equal(0.8f, m.color.a, 2);
         Play.Host.Wait(1);
@@ -84,11 +83,12 @@ public class SmallBehaviourTests
     [Fact]
     public void DestroyOnStartGoesAndGuiSetsItsText()
     {
-        Play.Run("", "add d DestroyOnStart\nadd g GUIText gui\nadd h GUIText gui\nset h.gui.fontSize 20\nwait 0.1");
+        Play.Run("", "add d DestroyOnStart\nadd g GUIText gui\nadd h GUIText gui\nset h.gui.fontSize 20\nset h.gui.fontColor 1 0 0 1\nwait 0.1");
         Assert.DoesNotContain(Engine.Objects, g => g.name == "d");
         Assert.Equal(12, Play.Get<GUIText>("g").fontSize);
         Assert.Equal(Color.white, Play.Get<GUIText>("g").material.color);
         Assert.Equal(20, Play.Get<GUIText>("h").fontSize);
+        Assert.Equal(Color.red, Play.Get<GUIText>("h").material.color);
     }
 
     [Fact]
