@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -22,6 +23,7 @@ public class BlackjackTests
         Assert.Contains("GUIdealer: 3", output);
         Assert.NotNull(GameObject.Find("firstCard(Clone)").renderer.material.mainTexture);
         Assert.NotNull(GameObject.Find("secondCard DEalerDelate(Clone)"));
+        Assert.Single(Engine.Objects, g => g.name == "secondCard(Clone)");
         Assert.DoesNotContain("exception", output);
         output = Hand(3, "click 50\nclick 25\nclick Bet\nwait 0.1\nclick Stand\nwait 1\nshow\nwait 2.5\nshow");
         Assert.Contains("GUIplayer: LOSE", output);
@@ -92,11 +94,37 @@ public class BlackjackTests
     [InlineData(6, "WINNER!", 600)]
     [InlineData(1, "LOSE", 400)]
     [InlineData(24, "PUSH", 500)]
+    [InlineData(43, "WINNER!", 600)]
     public void OutcomesPayAndSaveTheMoney(int seed, string shown, int money)
     {
         string output = Hand(seed, "click 100\nclick Bet\nwait 0.1\nclick Stand\nwait 1\nshow\nwait 2.5");
         Assert.Contains("GUIplayer: " + shown, output);
         Assert.Equal(money, UnityEngine.PlayerPrefs.GetInt("money"));
         Assert.Equal("BJ", Application.loadedLevelName);
+    }
+
+    [Fact]
+    public void AHandDecidedDuringAPausePaysOnce()
+    {
+        Hand(6, "add p OpenByButton\nclick 100\nclick Bet\nwait 0.1\nkey escape\nclick Stand\nwait 1\nkey escape\nwait 2.5");
+        Assert.Equal(600, UnityEngine.PlayerPrefs.GetInt("money"));
+    }
+
+    [Theory]
+    [InlineData("thirdCardDealerScript", "makeThe3rd", "thirdCardDealer", "thirdDealerHand")]
+    [InlineData("fifthDealerCardScript", "MakeThe5th", "fifthCardDealer", "fifthDealerHand")]
+    [InlineData("sixthDealerCardScript", "MakeThe6th", "sixthCardDealer", "sixthDealerHand")]
+    [InlineData("seventhDealerCardScript", "MakeThe7th", "seventhCardDealer", "seventhDealerHand")]
+    public void ADealerCardThatALaterCardRepeatsIsDealtAgain(string script, string request, string card, string hand)
+    {
+        Hand(1, "click 100\nclick Bet\nwait 0.1\nset BG." + script + "." + request + " true\nwait 0.1");
+        Component dealer = Host.Named("BG").GetComponent(script);
+        string shown = GameObject.Find(card + "(Clone)").renderer.material.mainTexture.name;
+        Play.Host.Run("set BG.seventhCard.seventhPlayerHandType " + dealer.GetType().GetField(hand + "Type").GetValue(dealer));
+        Play.Host.Run("set BG.seventhCard.seventhPlayerHandNumber " + dealer.GetType().GetField(hand + "Number").GetValue(dealer));
+        Play.Host.Wait(0.2f);
+        GameObject again = GameObject.Find(card + "(Clone)");
+        Assert.NotNull(again);
+        Assert.NotEqual(shown, again.renderer.material.mainTexture.name);
     }
 }

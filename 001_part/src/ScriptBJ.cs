@@ -324,7 +324,7 @@ public class ScriptBJ : MonoBehaviour
                 Debug.Log("the same");
                 isClickedBet = true;
             }
-            else
+            else if (firstCD != null)
                 makeThePlayerSecondCard = true;
 
         GameObject secondCD = null;

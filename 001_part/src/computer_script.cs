@@ -636,7 +636,7 @@ public class computer_script : MonoBehaviour
 		//OTHER CONDITIONS
 
 
-				if(totalDelaerPoint >= 17	|| totalPoint <= totalDelaerPoint )
+				if(totalDelaerPoint >= 17	|| totalPoint < totalDelaerPoint )
 				{
 
 
@@ -678,6 +678,7 @@ public class computer_script : MonoBehaviour
 	public virtual IEnumerator onEndGame ()
 	{
 
+		if(!canCheck) yield break; canCheck = false;
 		yield return new WaitForSeconds (2);
 		if(lose){bet = 0; money =bet + money; PlayerPrefs.SetInt("money", money); Application.LoadLevel("BJ");}
 		if(win){bet *= 2; money = bet + money; PlayerPrefs.SetInt("money", money); Application.LoadLevel("BJ");}

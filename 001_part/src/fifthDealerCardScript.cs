@@ -163,6 +163,7 @@ public class fifthDealerCardScript : MonoBehaviour {
 				fifthCardDealer = GameObject.Find("fifthCardDealer(Clone)");
 				Destroy(fifthCardDealer);
 				MakeThe5th = true;
+				isNotCrated = false;
 			}	
 			else{ 
 			if (isNotCrated == false)

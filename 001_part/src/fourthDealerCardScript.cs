@@ -165,6 +165,7 @@ public class fourthDealerCardScript : UnityEngine.MonoBehaviour
 				UnityEngine.GameObject gameObject2 = UnityEngine.GameObject.Find("fourthCardDealer(Clone)");
 				UnityEngine.Object.Destroy(gameObject2);
 				this.MakeThe4th = true;
+				this.isNotCrated = false;
 			}
 			else if (!this.isNotCrated)
 			{

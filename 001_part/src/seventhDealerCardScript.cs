@@ -204,6 +204,7 @@ public class seventhDealerCardScript : MonoBehaviour
 			GameObject seventhDealerOutSTarted = GameObject.Find("seventhCardDealer(Clone)");
 			Destroy(seventhDealerOutSTarted);
 			MakeThe7th = true;
+			isNotCrated = false;
 			}
 		else
 		{

@@ -228,6 +228,7 @@ public class sixthDealerCardScript : MonoBehaviour
 				GameObject gameObject2 = GameObject.Find("sixthCardDealer(Clone)");
 				UnityEngine.Object.Destroy(gameObject2);
 				MakeThe6th = true;
+				isNotCrated = false;
 			}
 			else if (!isNotCrated)
 			{

@@ -3,8 +3,8 @@
  * 1 to 4 and a number from 1 to 13, then compares that pair with every card held by the card
  * components on the BG object, and redraws on a match. A unique pair sets a flag that, later in
  * the same Update, instantiates the card prefab once and gives its material the texture for that
- * type and number. makeThe3rd starts a draw, isNotCrated blocks a second instance, and the repeat
- * check reads the other components' public type and number fields.
+ * type and number. makeThe3rd starts a draw, isNotCrated blocks a second instance until a repeat
+ * clears it, and the repeat check reads the other components' public type and number fields.
  */
 using UnityEngine;
 
@@ -33,8 +33,8 @@ public class thirdCardDealerScript : MonoBehaviour {
 	/// </summary>
 	private bool makeTheDealerThirdCard;
 	/// <summary>
-	/// Turns true when the clone is made and is not cleared in this class, so each component
-	/// instance makes at most one card.
+	/// Turns true when the clone is made and false again when a repeat destroys it, so the
+	/// component keeps at most one card.
 	/// </summary>
 	public bool isNotCrated;
 	//textures
@@ -216,19 +216,20 @@ public class thirdCardDealerScript : MonoBehaviour {
 			    eScript7.secondDealerHandType == thirdDealerHandType && eScript7.secondDealerHandNumber == thirdDealerHandNumber
 			    )
 			{
-				// On a repeat, the existing clone found by the name thirdDealerHand(Clone) is
+				// On a repeat, the existing clone found by the name thirdCardDealer(Clone) is
 				// destroyed and makeThe3rd makes the next frame draw again; this loops until the
-				// pair differs from every compared card.
+				// pair differs from every compared card, and the card is then made anew.
 				Debug.Log("the same");
 				Debug.Log(thirdDealerHandNumber);
-				GameObject clone3rd = GameObject.Find("thirdDealerHand(Clone)");
+				GameObject clone3rd = GameObject.Find("thirdCardDealer(Clone)");
 				Destroy(clone3rd);
 				makeThe3rd = true;
+				isNotCrated = false;
 			}
 			else
 			{
-				// A card that already exists is never made again, even when a later pass of the
-				// check succeeds.
+				// A card that already exists is not made again when a later pass of the check
+				// succeeds.
 				if(isNotCrated == false)
 				{
 					makeTheDealerThirdCard=true;

@@ -6,9 +6,9 @@ public class zlock : MonoBehaviour {
 	public void FixedUpdate () {
 		rigidbody.position = new Vector3 (rigidbody.position.x, rigidbody.position.y, 0);
 		int zRot = 0;
-		Quaternion rotation = rigidbody.rotation;
+		Vector3 rotation = rigidbody.rotation.eulerAngles;
 		rotation.z = zRot;
-		rigidbody.rotation = rotation;
+		rigidbody.rotation = Quaternion.Euler(rotation);
 	
 	}
 }
