@@ -18,7 +18,7 @@ public class BonusRoundTests
         Assert.Contains("Jelly Text: Time Left: 49", output);
 
         output = Play.Run("bonus", "wait 0.02\nsend bonusRound AddScore\nsend bonusRound AddScore\nwait 0.1\nshow");
-        Assert.Contains("Score Text: Win Meter : 50", output);
+        Assert.Contains("Score Text: Win Meter : 100", output);
         Assert.Contains("Credits Text: Credits : 110", output);
         Assert.Equal(100, winmeter.winmeter2);
         Assert.Equal(110, PreviewLabs.PlayerPrefs.GetInt("score", 0));

@@ -20,7 +20,7 @@ public class CandyTests
     [InlineData("candy20sa")]
     public void ABetAndASpinPayByTheIconsShown(string scene)
     {
-        Machine(scene, 1, "gui BET 20\nkey space\nwait 0.3");
+        Machine(scene, 1, "gui BET 20\nkey space\nwait 0.3\nkey mouse 2\nwait 0.1");
         Assert.Equal("spinOn", Host.Named("Spintex").renderer.material.mainTexture.name);
         Assert.Equal(980, PreviewLabs.PlayerPrefs.GetInt("score", 0));
         Assert.NotNull(GameObject.Find("candy(Clone)"));
@@ -39,12 +39,32 @@ public class CandyTests
     [InlineData("candy20sa")]
     public void APairPaysTwiceTheStakeAndFillsTheBars(string scene)
     {
-        Machine(scene, 8, "gui BET 100\nclick spin\nwait 13");
+        Machine(scene, 8, "gui BET 100\nclick spin\nwait 0.5\ngui BET 500\nwait 12.5");
         Assert.Equal(Icon("roll_1"), Icon("roll_2"));
         Assert.Equal(1100, ScoreManipulator.score);
         Assert.Equal("WIN: 200", Text("Score Text"));
+        Assert.Equal("Bet: 100", Text("Bet"));
+        Assert.Equal("freeGameClip", Host.Named("slotMachine").audio.clip.name);
         Assert.Equal(6, Bar("energyBar2").valueCurrent);
         if (scene == "candy20") Assert.Equal(11, Bar("energyBar").valueCurrent);
+    }
+
+    [Theory]
+    [InlineData("candy20")]
+    [InlineData("candy20sa")]
+    public void ASpinNeedsCreditsForTheStake(string scene)
+    {
+        Machine(scene, 1, "");
+        ScoreManipulator.score = 400;
+        Play.Host.Run("gui BET 500");
+        Play.Host.Run("key space");
+        Play.Host.Wait(0.3f);
+        Assert.False(Host.Named("speed_1").active);
+        Assert.Equal(400, ScoreManipulator.score);
+        Play.Host.Run("gui BET 100");
+        Play.Host.Run("key space");
+        Play.Host.Wait(0.3f);
+        Assert.Equal(300, ScoreManipulator.score);
     }
 
     [Fact]

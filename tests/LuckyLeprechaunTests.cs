@@ -19,7 +19,7 @@ public class LuckyLeprechaunTests
         Assert.False(Host.Named("arrow_board").active);
         Play.Host.Wait(12.5f);
         bool pair = Icon("roll_1") == Icon("roll_2"), three = pair && Icon("roll_2") == Icon("roll_3");
-        Assert.Equal(three ? 1120 : pair ? 1020 : 990, ScoreManipulator.score);
+        Assert.Equal(three ? 1100 : pair ? 1020 : 990, ScoreManipulator.score);
         Assert.Equal(ScoreManipulator.score, PreviewLabs.PlayerPrefs.GetInt("score", 0));
         Assert.False(Host.Named("speed_3").active);
     }
@@ -48,10 +48,18 @@ public class LuckyLeprechaunTests
         Play.Host.Wait(5);
         Assert.Equal(Icon("roll_1"), Icon("roll_2"));
         Assert.Equal(Icon("roll_1"), Icon("roll_3"));
-        Assert.Equal(1120, ScoreManipulator.score);
-        Assert.Equal(1650, winmeter.winmeter2);
+        Assert.Equal(1100, ScoreManipulator.score);
+        Assert.Equal(1500, winmeter.winmeter2);
         Play.Host.Wait(10.5f);
         Assert.Equal("1", Application.loadedLevelName);
+    }
+
+    [Fact]
+    public void ASpinNeedsCreditsForTheStake()
+    {
+        ScoreManipulator.score = 5;
+        Play.Run("02luckylep", "wait 0.1\nkey q\nwait 0.5", 1);
+        Assert.False(Host.Named("speed_1").active);
     }
 
     [Fact]

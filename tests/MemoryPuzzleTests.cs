@@ -72,5 +72,14 @@ public class MemoryPuzzleTests
         Play.Get<MemoryPuzzle>("board").size = new Vector2(2, 3);
         Play.Host.Wait(0.1f);
         Assert.Equal(6, Cards.Count(c => c.active));
+        foreach (GameObject card in Cards.Where(c => c.active).GroupBy(Tile).First()) Play.Host.Run("click " + card.name);
+        Play.Host.Wait(1.5f);
+        Play.Host.Run("send board Restart");
+        Play.Host.Wait(3);
+        GameObject[] pair = Cards.Where(c => c.active).GroupBy(Tile).First().ToArray();
+        foreach (GameObject card in pair) Play.Host.Run("click " + card.name);
+        Play.Host.Wait(3);
+        Assert.All(pair, card => Assert.False(card.active));
+        Assert.DoesNotContain("exception", Play.Output.ToString());
     }
 }

@@ -21,6 +21,9 @@ public class SmallBehaviourTests
         Play.Run("", "add t GUIText Countdown2\nset t.Countdown2.timeLeft 0.5\nwait 0.6");
         Assert.Equal(5100, ScoreManipulator.score);
         Assert.Equal("0", Application.loadedLevelName);
+        Play.Run("cards", "add t GUIText Countdown2\nset t.Countdown2.timeLeft 0.5\nwait 0.6");
+        Assert.Equal(5100, ScoreManipulator.score);
+        Assert.Equal("0", Application.loadedLevelName);
 
         Play.Run("", "add t GUIText Countdownlepwin\nset t.Countdownlepwin.howMuchIWillPlus3 700\nset t.Countdownlepwin.timeLeft 0.5\nwait 0.6");
         Assert.Equal(5800, ScoreManipulator.score);

@@ -123,11 +123,9 @@ public class GameManager3 : MonoBehaviour
 	{
 
 
-		// The label is written before the increments below, so it shows the win meter as it stood
-		// before this call.
-		scoreText.text = "Win Meter : " + winmeter.winmeter2;
 		PlusScore2(howMuchIWillPlus2);
 		updatewinmeter2By(howMuchIWillPlus2);
+		scoreText.text = "Win Meter : " + winmeter.winmeter2;
 		PreviewLabs.PlayerPrefs.SetInt("score", ScoreManipulator.score);
 		PreviewLabs.PlayerPrefs.Flush();
 

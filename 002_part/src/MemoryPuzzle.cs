@@ -159,7 +159,7 @@ public class MemoryPuzzle : MonoBehaviour {
 				
 				this.main = obj.GetComponent("MemoryMain") as MemoryMain;
 				
-				if(this.main != null && !this.main.isValid){
+				if(this.main == null || !this.main.isValid){
 					Debug.LogError("MemoryMain (prefab) GameObject is not valid!");
 					this.main = null;
 					checkedOnce = true;
@@ -192,6 +192,8 @@ public class MemoryPuzzle : MonoBehaviour {
 				this.nextTurningPiece2 = null;
 				this.turningProgress1 = 0.0f;
 				this.turningProgress2 = 0.0f;
+				StopCoroutine("HandlePieces");
+				this.checkingPieces = false;
 			}
 			SetPieces(true);
 			// Mode 0 runs in this same frame, so the new board is shuffled at once.
@@ -321,7 +323,7 @@ public class MemoryPuzzle : MonoBehaviour {
 						this.turningPiece2 = null;
 					}else if(!this.checkingPieces){
 						this.checkingPieces = true;
-						StartCoroutine(this.HandlePieces()); //compare pieces
+						StartCoroutine("HandlePieces"); //compare pieces
 						
 					}
 					
@@ -370,8 +372,8 @@ public class MemoryPuzzle : MonoBehaviour {
 		}else{
 			NoMatch(this.turningPiece1, this.turningPiece2);
 			yield return new WaitForSeconds(this.turningWaitTime);
-			// A rebuild during the wait can clear the slot, so the flip back is set up only if a
-			// card is still there.
+			// A rebuild stops this routine during the wait; the flip back is set up only if a card
+			// is still there.
 			if(this.turningPiece1 != null){
 				// Both slots restart together with turnBack set, and Update animates them one
 				// after the other.
@@ -396,7 +398,7 @@ public class MemoryPuzzle : MonoBehaviour {
 		for (int y=1; y<=this.size.y; y++) {
 			for (int x=1; x<=this.size.x; x++) {	
 				//take random piece
-				GameObject piece = these_pieces[(int)Mathf.Floor (UnityEngine.Random.value * these_pieces.Count)];
+				GameObject piece = these_pieces[UnityEngine.Random.Range(0, these_pieces.Count)];
 				piece.transform.position = PuzzlePosition(new Vector2(x, y));			
 				these_pieces.Remove(piece);
 			}
@@ -553,7 +555,7 @@ public class MemoryPuzzle : MonoBehaviour {
 				// ----- handle images
 				
 				if(currentIV.Equals(Vector2.zero) && cachedIV.Equals(Vector2.zero)){
-					int ivIndex = (int)Mathf.Floor(UnityEngine.Random.value * ivList.Count);
+					int ivIndex = UnityEngine.Random.Range(0, ivList.Count);
 					currentIV = ivList[ivIndex];
 					cachedIV = currentIV;
 					ivList.RemoveAt(ivIndex);

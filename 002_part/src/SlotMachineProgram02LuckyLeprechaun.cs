@@ -291,7 +291,7 @@ public class SlotMachineProgram02LuckyLeprechaun : MonoBehaviour
 			backMainCol = Color.Lerp(backMainCol, backRefCol, Time.deltaTime * colorBlendSpeed);
 			backG.renderer.material.color = backMainCol;
 		}
-		if (Input.GetKeyDown(startButton) && !machineRuns)
+		if (Input.GetKeyDown(startButton) && !machineRuns && ScoreManipulator.score + howMuchIWillMinus >= 0)
 		{
 			StartCoroutine(Luck());
 			animation.Play();
@@ -485,11 +485,11 @@ public class SlotMachineProgram02LuckyLeprechaun : MonoBehaviour
 		}
 		if (mat1.mainTexture.name == mat2.mainTexture.name)
 		{
-			StartCoroutine(FreeGame());
 			if (mat2.mainTexture.name == mat3.mainTexture.name)
 			{
 				StartCoroutine(Jackpot());
 			}
+			StartCoroutine(FreeGame());
 		}
 		else
 		{

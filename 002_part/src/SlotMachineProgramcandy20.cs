@@ -331,7 +331,7 @@ public class SlotMachineProgramcandy20 : MonoBehaviour
 				currentRenderer.material.SetTexture("_MainTex", offTexture);
 		}
 					
-			if(Input.GetMouseButtonDown(2))
+			if(Input.GetMouseButtonDown(2) && !machineRuns)
 			{
 				StartCoroutine (Bonus());
 			}
@@ -390,10 +390,10 @@ public class SlotMachineProgramcandy20 : MonoBehaviour
 					}
 				
 				scoreText.text = "WIN: " + winmeter.winmeter2;
-				scoreText2.text = "Credits: " + counting.ToString ("###,###,###");
+				scoreText2.text = "Credits: " + counting.ToString ("###,###,##0");
 						
 				 
-				Bet.text = "Bet: " + bet.ToString ("###,###,###");
+				Bet.text = "Bet: " + bet.ToString ("###,###,##0");
 		
 
 					
@@ -442,7 +442,7 @@ public class SlotMachineProgramcandy20 : MonoBehaviour
    		GUILayout.BeginArea(new Rect(0,0,Screen.width, Screen.height));
 		
         GUILayout.BeginHorizontal("box");
-		    if (GUILayout.Button("BET 5", myGUIStyle))
+		    if (GUILayout.Button("BET 5", myGUIStyle) && !machineRuns)
 			{	
 				howMuchIWillMinus = -5;
 				howMuchIWillPlus2 = 10;
@@ -451,7 +451,7 @@ public class SlotMachineProgramcandy20 : MonoBehaviour
 				soundScript2.PlaySound (2, false, 0.5f);
 				Assets.Plugins.Drop3DEffects.Scripts.Animator3D.Run("SingleDrop");
 			}
-			if (GUILayout.Button("BET 20", myGUIStyle))
+			if (GUILayout.Button("BET 20", myGUIStyle) && !machineRuns)
 			{	
 				howMuchIWillMinus = -20;
 				howMuchIWillPlus2 = 40;
@@ -460,7 +460,7 @@ public class SlotMachineProgramcandy20 : MonoBehaviour
 				soundScript2.PlaySound (2, false, 0.5f);
 				Assets.Plugins.Drop3DEffects.Scripts.Animator3D.Run("SingleDrop");
 			}
-			if (GUILayout.Button("BET 100", myGUIStyle))
+			if (GUILayout.Button("BET 100", myGUIStyle) && !machineRuns)
 			{	
 				howMuchIWillMinus = -100;
 				howMuchIWillPlus2 = 200;
@@ -469,7 +469,7 @@ public class SlotMachineProgramcandy20 : MonoBehaviour
 				soundScript2.PlaySound (2, false, 0.5f);
 				Assets.Plugins.Drop3DEffects.Scripts.Animator3D.Run("SingleDrop");
 			}
-			if (GUILayout.Button("BET 500", myGUIStyle))
+			if (GUILayout.Button("BET 500", myGUIStyle) && !machineRuns)
 			{	
 				howMuchIWillMinus = -500;
 				howMuchIWillPlus2 = 1000;
@@ -501,7 +501,7 @@ public class SlotMachineProgramcandy20 : MonoBehaviour
 		}		
 		
 		
-		if(Input.GetKeyDown(startButton) && !machineRuns)
+		if(Input.GetKeyDown(startButton) && !machineRuns && ScoreManipulator.score + howMuchIWillMinus >= 0)
 			{
 
 				StartCoroutine(Luck ());
@@ -766,9 +766,9 @@ public class SlotMachineProgramcandy20 : MonoBehaviour
 			else 
 			{
 			soundScript.StopSound();
+			StartCoroutine(NoLuck());
 			}
 			
-			StartCoroutine(NoLuck());
 			
 			isButtonSelected = false;
 			nrBoard.gameObject.active = false;
@@ -1035,7 +1035,7 @@ public class SlotMachineProgramcandy20 : MonoBehaviour
 			yield return new WaitForSeconds(4.5f);
 			fLight.renderer.material.SetColor("_Color", Color.black);
 			
-			flashLightTurning = true;
+			flashLightTurning = false;
 				PreviewLabs.PlayerPrefs.SetInt("valueCurrent", energyBar.valueCurrent);
 					PreviewLabs.PlayerPrefs.Flush();
 		_jackPot = false;

@@ -357,8 +357,8 @@ public class SlotMachineProgramcandy20sa : MonoBehaviour
 				}
 		
 
-				// Middle mouse starts a bonus spin directly, with no check of machineRuns.
-				if(Input.GetMouseButtonDown(2)){
+				// Middle mouse starts a bonus spin while no spin runs.
+				if(Input.GetMouseButtonDown(2) && !machineRuns){
 					StartCoroutine(Bonus());
 				}
 			
@@ -381,8 +381,8 @@ public class SlotMachineProgramcandy20sa : MonoBehaviour
 				count = true;
 			}
 			scoreText.text = "WIN: " + winmeter.winmeter2;
-			scoreText2.text = "Credits: " + counting.ToString("###,###,###");
-			Bet.text = "Bet: " + bet.ToString("###,###,###");
+			scoreText2.text = "Credits: " + counting.ToString("###,###,##0");
+			Bet.text = "Bet: " + bet.ToString("###,###,##0");
 		}
 
 
@@ -420,12 +420,13 @@ public class SlotMachineProgramcandy20sa : MonoBehaviour
 	/// <summary>
 	/// Each bet button fixes the stake and two payouts at 2x and 5x the stake, plays a click and
 	/// runs the SingleDrop effect. For example, BET 100 costs 100 and pays 200 for a pair and 500
-	/// for three. The choice stays until another button is pressed.
+	/// for three. The choice stays until another button is pressed; the buttons do nothing while a
+	/// spin runs.
 	/// </summary>
 	void OnGUI(){
 		GUILayout.BeginArea(new Rect(0f,0f,Screen.width,Screen.height));
 		GUILayout.BeginHorizontal("box");
-		if (GUILayout.Button("BET 5", myGUIStyle)) {
+		if (GUILayout.Button("BET 5", myGUIStyle) && !machineRuns) {
 			howMuchIWillMinus = -5;
 			howMuchIWillPlus2 = 10;
 			howMuchIWillPlus3 = 25;
@@ -433,7 +434,7 @@ public class SlotMachineProgramcandy20sa : MonoBehaviour
 			soundScript2.PlaySound(2, false, 0.5f);
 			Animator3D.Run("SingleDrop");
 		}
-		if (GUILayout.Button("BET 20", myGUIStyle)) {
+		if (GUILayout.Button("BET 20", myGUIStyle) && !machineRuns) {
 			howMuchIWillMinus = -20;
 			howMuchIWillPlus2 = 40;
 			howMuchIWillPlus3 = 100;
@@ -441,7 +442,7 @@ public class SlotMachineProgramcandy20sa : MonoBehaviour
 			soundScript2.PlaySound(2, false, 0.5f);
 			Animator3D.Run("SingleDrop");
 		}
-		if (GUILayout.Button("BET 100", myGUIStyle)) {
+		if (GUILayout.Button("BET 100", myGUIStyle) && !machineRuns) {
 			howMuchIWillMinus = -100;
 			howMuchIWillPlus2 = 200;
 			howMuchIWillPlus3 = 500;
@@ -449,7 +450,7 @@ public class SlotMachineProgramcandy20sa : MonoBehaviour
 			soundScript2.PlaySound(2, false, 0.5f);
 			Animator3D.Run("SingleDrop");
 		}
-		if (GUILayout.Button("BET 500", myGUIStyle)) {
+		if (GUILayout.Button("BET 500", myGUIStyle) && !machineRuns) {
 			howMuchIWillMinus = -500;
 			howMuchIWillPlus2 = 1000;
 			howMuchIWillPlus3 = 2500;
@@ -478,9 +479,9 @@ void LateUpdate() {
 			backG.renderer.material.color = backMainCol;
 		}
 
-		// A new spin starts only while machineRuns is false. Luck sets it before its first yield,
-		// so repeated presses cannot overlap spins.
-		if (Input.GetKeyDown(startButton) && !machineRuns) {
+		// A new spin starts only while machineRuns is false and the credits cover the stake. Luck
+		// sets it before its first yield, so repeated presses cannot overlap spins.
+		if (Input.GetKeyDown(startButton) && !machineRuns && ScoreManipulator.score + howMuchIWillMinus >= 0) {
 						StartCoroutine (Luck());
 						animation.Play();
 						audio.clip = leverPullClip;
@@ -684,9 +685,9 @@ void LateUpdate() {
 			}
 		} else {
 			soundScript.StopSound();
+			// NoLuck plays a lose clip after a spin without a pair.
+			StartCoroutine(NoLuck());
 		}
-		// NoLuck plays a lose clip after every normal spin, whatever the outcome.
-		StartCoroutine(NoLuck());
 		isButtonSelected = false;
 		nrBoard.gameObject.active = false;
 		machineRuns = false;
@@ -830,12 +831,12 @@ private IEnumerator Jackpot() {
 		Application.LoadLevel(bonus_level);
 	}
 
-	// For other icons the light turns dark again after 4.5 s and _jackPot clears, which ends the
-	// jackpot blinking in LateUpdate.
+	// For other icons the light turns dark and stops turning after 4.5 s, and _jackPot clears,
+	// which ends the jackpot blinking in LateUpdate.
 	yield return new WaitForSeconds(4.5f);
 	fLight.renderer.material.SetColor("_Color", Color.black);
 
-	flashLightTurning = true;
+	flashLightTurning = false;
 	_jackPot = false;
 }
 		
