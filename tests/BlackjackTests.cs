@@ -12,6 +12,12 @@ public class BlackjackTests
 
     static computer_script Table { get { return Play.Get<computer_script>("Bet"); } }
 
+    static string Card(string script, string hand)
+    {
+        Component c = Host.Named("BG").GetComponent(script);
+        return c.GetType().GetField(hand + "Type").GetValue(c) + " " + c.GetType().GetField(hand + "Number").GetValue(c);
+    }
+
     [Fact]
     public void AHandGoesFromTheChipsToTheReload()
     {
@@ -118,13 +124,22 @@ public class BlackjackTests
     public void ADealerCardThatALaterCardRepeatsIsDealtAgain(string script, string request, string card, string hand)
     {
         Hand(1, "click 100\nclick Bet\nwait 0.1\nset BG." + script + "." + request + " true\nwait 0.1");
-        Component dealer = Host.Named("BG").GetComponent(script);
         string shown = GameObject.Find(card + "(Clone)").renderer.material.mainTexture.name;
-        Play.Host.Run("set BG.seventhCard.seventhPlayerHandType " + dealer.GetType().GetField(hand + "Type").GetValue(dealer));
-        Play.Host.Run("set BG.seventhCard.seventhPlayerHandNumber " + dealer.GetType().GetField(hand + "Number").GetValue(dealer));
+        string[] drawn = Card(script, hand).Split(' ');
+        Play.Host.Run("set BG.seventhCard.seventhPlayerHandType " + drawn[0]);
+        Play.Host.Run("set BG.seventhCard.seventhPlayerHandNumber " + drawn[1]);
         Play.Host.Wait(0.2f);
         GameObject again = GameObject.Find(card + "(Clone)");
         Assert.NotNull(again);
         Assert.NotEqual(shown, again.renderer.material.mainTexture.name);
+    }
+
+    [Theory]
+    [InlineData(10, "firstDealerCard", "firstDealerHand", "thirdCardDealerScript", "thirdDealerHand")]
+    [InlineData(14, "fifthDealerCardScript", "fifthDealerHand", "sixthDealerCardScript", "sixthDealerHand")]
+    public void ADealerCardIsNeverAnEarlierDealerCard(int seed, string earlier, string earlierHand, string later, string laterHand)
+    {
+        Hand(seed, "click 100\nclick Bet\nwait 0.1\nset BG.thirdCardDealerScript.makeThe3rd true\nset BG.fifthDealerCardScript.MakeThe5th true\nwait 0.1\nset BG.sixthDealerCardScript.MakeThe6th true\nwait 0.1");
+        Assert.NotEqual(Card(earlier, earlierHand), Card(later, laterHand));
     }
 }

@@ -108,7 +108,7 @@ public class thirdCardDealerScript : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		
-		// Needs an active object named BG carrying all seven card components; GameObject.Find
+		// Needs an active object named BG carrying all eight card components; GameObject.Find
 		// returns null otherwise and the GetComponent call throws. These lookups repeat every
 		// frame.
 		GameObject BG = GameObject.Find ("BG"); 
@@ -119,6 +119,7 @@ public class thirdCardDealerScript : MonoBehaviour {
 		sixthCard eScript5 = (sixthCard) BG.GetComponent (typeof(sixthCard));
 		seventhCard eScript6 = (seventhCard) BG.GetComponent (typeof(seventhCard));
 		secondCardDealerScript eScript7 = (secondCardDealerScript) BG.GetComponent (typeof(secondCardDealerScript));
+		firstDealerCard eScript8 = (firstDealerCard) BG.GetComponent (typeof(firstDealerCard));
 
 		//-get 3rd dealer card type and number
 		if(makeThe3rd == true)
@@ -213,7 +214,8 @@ public class thirdCardDealerScript : MonoBehaviour {
 			    eScript4.fifthPlayerHandNumber == thirdDealerHandNumber && eScript4.fifthPlayerHandType == thirdDealerHandType	||
 			    eScript5.sixthPlayerHandNumber == thirdDealerHandNumber && eScript5.sixthPlayerHandType == thirdDealerHandType	||
 			    eScript6.seventhPlayerHandType == thirdDealerHandType && eScript6.seventhPlayerHandNumber == thirdDealerHandNumber ||
-			    eScript7.secondDealerHandType == thirdDealerHandType && eScript7.secondDealerHandNumber == thirdDealerHandNumber
+			    eScript7.secondDealerHandType == thirdDealerHandType && eScript7.secondDealerHandNumber == thirdDealerHandNumber ||
+			    eScript8.firstDealerHandType == thirdDealerHandType && eScript8.firstDealerHandNumber == thirdDealerHandNumber
 			    )
 			{
 				// On a repeat, the existing clone found by the name thirdCardDealer(Clone) is
