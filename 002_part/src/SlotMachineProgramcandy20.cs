@@ -768,6 +768,8 @@ public class SlotMachineProgramcandy20 : MonoBehaviour
 			soundScript.StopSound();
 			StartCoroutine(NoLuck());
 			}
+			PreviewLabs.PlayerPrefs.SetInt("valueCurrent", energyBar.valueCurrent);
+					PreviewLabs.PlayerPrefs.Flush();
 			
 			
 			isButtonSelected = false;
