@@ -14,7 +14,7 @@ public class Countdown2 : MonoBehaviour {
 			if(timeLeft <= 0){
 				Destroy(gameObject);
 				guiText.text = "Thanks for Playing!";
-				if (GameObject.FindGameObjectsWithTag("Cards").Length == 0) updateScoreBy(5000);
+				if(GameObject.FindGameObjectsWithTag("Cards").Length == 0) updateScoreBy(5000);
 				Destroy (gameObject);
 				Application.LoadLevel("0");
 			} else {

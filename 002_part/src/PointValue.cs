@@ -23,7 +23,7 @@ public class PointValue : MonoBehaviour {
 		{
 			if(hit.collider.tag == "Cube")
 				{
-				if (!audio.isPlaying) audio.Play();
+				if(!audio.isPlaying) audio.Play();
 					// Adds double the value on each frame of contact, so a pointVal of 5 gives 10
 					// credits per frame.
 					ScoreManipulator.score = ScoreManipulator.score + pointVal + pointVal;
