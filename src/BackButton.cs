@@ -5,10 +5,6 @@ using UnityEngine;
 
 public class BackButton : MonoBehaviour
 {
-    public BackButton()
-    {
-    }
-
     private void Start()
     {
     }

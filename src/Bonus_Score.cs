@@ -6,9 +6,6 @@ using UnityEngine;
 
 public class Bonus_Score : MonoBehaviour {
 	
-	public Bonus_Score(){
-	}
-	
 	//the player's initial score for every game
 	public static int bonusscore = 200;
 	

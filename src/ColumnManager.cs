@@ -13,10 +13,6 @@ public class ColumnManager : MonoBehaviour
     internal ColumnScript[] gameColumns;
     internal int numberOfColumns;
 
-    public ColumnManager()
-    {
-    }
-
     private void Awake()
     {
         // Set in Awake so other scripts can reach it in their own Start.

@@ -4,20 +4,19 @@ public class GUIplayer : MonoBehaviour {
 	public int pointP;
 				public void Update () {
 		
-				var init = true;
-				GameObject moneyScore = GameObject.Find("Bet");
+				GameObject betButton = GameObject.Find("Bet");
 		
 		//pull script
-		var jfd = (moneyScore.GetComponent("computer_script") as computer_script);
+		var computerScript = (betButton.GetComponent("computer_script") as computer_script);
 		
 		//if win, lose or push
-		if (jfd.win == init){
+		if (computerScript.win){
 			guiText.text = "WINNER!";
 		}
-		else if (jfd.lose == init){
+		else if (computerScript.lose){
 			guiText.text = "LOSE";
 		}
-		else if (jfd.nothing == init){
+		else if (computerScript.nothing){
 			guiText.text = "PUSH";
 		}
 		else guiText.text = "" + pointP;

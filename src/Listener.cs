@@ -6,8 +6,6 @@ using UnityEngine;
 using System; using System.Collections; using System.Collections.Generic;
 [Serializable]
 public class Listener: MonoBehaviour {
-	public Listener() {
-	}
 	public virtual void  Start () {
 	
 

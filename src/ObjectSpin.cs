@@ -8,8 +8,6 @@ public class ObjectSpin: MonoBehaviour {
 	public float DegreesX;
 	public float DegreesY;
 	public float DegreesZ;
-	public ObjectSpin() {
-	}
 	public virtual void  Start (){
 		transform.localRotation = Quaternion.identity;
 	}

@@ -92,10 +92,6 @@ public class ScriptBJ : MonoBehaviour
     bool makeThePlayerFirstCard;
     bool makeThePlayerSecondCard;
 
-    public ScriptBJ()
-    {
-    }
-
     // Start is called on the frame when a script is enabled just before
     // any of the Update methods are called the first time.
     public virtual void Start()
@@ -104,7 +100,6 @@ public class ScriptBJ : MonoBehaviour
 
     public virtual void Update()
     {
-        bool cc = true;
         if (isClickedBet)
         {
             extractPlayerType = UnityEngine.Random.value;
@@ -312,15 +307,11 @@ public class ScriptBJ : MonoBehaviour
         }
         }
       //SECOND CARD:
-        GameObject x, y;
-
         if (secondplayerHandType > 0 && playerHandType > 0 && secondplayerHandNumber > 0 && playerHandNumber > 0)
             if (secondplayerHandType == playerHandType && secondplayerHandNumber == playerHandNumber)
             {
-                x = GameObject.Find("secondCard(Clone)");
-                Destroy(x);
-                y = GameObject.Find("firstCard(Clone)");
-                Destroy(y);
+                Destroy(GameObject.Find("secondCard(Clone)"));
+                Destroy(GameObject.Find("firstCard(Clone)"));
                 Debug.Log("the same");
                 isClickedBet = true;
             }
@@ -328,7 +319,7 @@ public class ScriptBJ : MonoBehaviour
                 makeThePlayerSecondCard = true;
 
         GameObject secondCD = null;
-        if (makeThePlayerSecondCard == cc)
+        if (makeThePlayerSecondCard)
         {
             secondCD = (GameObject)Instantiate(cardSecond, new Vector3(transform.position.x, transform.position.y + 1, transform.position.z + 0.2f), Quaternion.identity);
             makeThePlayerSecondCard = false;
@@ -452,9 +443,5 @@ public class ScriptBJ : MonoBehaviour
                 secondCD.renderer.material.mainTexture = thirteenD;
 
         }
-    }
-
-    public virtual void Main()
-    {
     }
 }

@@ -34,7 +34,6 @@ public class clickdetecting : MonoBehaviour
     /// Position and colour of the last tapped ball, reused for the score popups after the delay.
     /// </summary>
     private Vector3 @object;
-    public clickdetecting() { }
     void Update()
     {
         if (Input.GetButtonDown("Fire1"))

@@ -6,48 +6,48 @@ public class computer_script : MonoBehaviour
 {
 
 	//TRUE OR FALSE BOOLEAN^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^
-	bool Click = new bool () ; // this is for the Bet.cs script ( to check if is Clicked)
-	bool StartDelaerCard = new bool () ; // Dealer start play (if Player stand -> dealer play)
-	bool checkDelaerPoint = new bool () ; //for check the biggest point when Dealer start play
-	bool CheckIflose = new bool () ;
-	bool CheckIfTheDealerlose = new bool () ;
+	bool Click; // this is for the Bet.cs script ( to check if is Clicked)
+	bool StartDelaerCard; // Dealer start play (if Player stand -> dealer play)
+	bool checkDelaerPoint; //for check the biggest point when Dealer start play
+	bool CheckIflose;
+	bool CheckIfTheDealerlose;
 	public bool win;
 	public bool lose;
-	public bool stand = new bool () ; //first check if the player press the button stand
+	public bool stand; //first check if the player press the button stand
 	public int money ; //moneys player
     public int bet ; //money that the player has on the field
 	bool canReClickedStand ;// player can doesn't press stand after 2rd click
 	bool canCheck  = true;
-	public  bool nothing =  new bool();
-	bool Double = new bool() ;
-	int value1 = new int ();
-    int value2 = new int ();
-	int value3 = new int () ;
-	int value4 = new int () ;
-	int value5 = new int () ;
-	int value6 = new int () ;
-	int value7 = new int () ;
-	int valueDealer1 = new int ();
-    int valueDealer2 = new int ();
-	int valueDealer3 = new int () ;
-	int valueDealer4 = new int () ;
-	int valueDealer5 = new int () ;
-	int valueDealer6 = new int () ;
-	int valueDealer7 = new int () ;
-	bool changeDealerValueAce1 = new bool () ;
-	bool changeDealerValueAce2 = new bool () ;
-	bool changeDealerValueAce3 = new bool () ;
-	bool changeDealerValueAce4 = new bool () ;
-	bool changeDealerValueAce5 = new bool () ;
-	bool changeDealerValueAce6 = new bool () ;
-	bool changeDealerValueAce7 = new bool () ;
-	bool changeValueAce1 = new bool () ;
-	bool changeValueAce2 = new bool () ;
-	bool changeValueAce3 = new bool () ;
-	bool changeValueAce4 = new bool () ;
-	bool changeValueAce5 = new bool () ;
-	bool changeValueAce6 = new bool () ;
-	bool changeValueAce7 = new bool () ;
+	public  bool nothing;
+	bool Double;
+	int value1;
+    int value2;
+	int value3;
+	int value4;
+	int value5;
+	int value6;
+	int value7;
+	int valueDealer1;
+    int valueDealer2;
+	int valueDealer3;
+	int valueDealer4;
+	int valueDealer5;
+	int valueDealer6;
+	int valueDealer7;
+	bool changeDealerValueAce1;
+	bool changeDealerValueAce2;
+	bool changeDealerValueAce3;
+	bool changeDealerValueAce4;
+	bool changeDealerValueAce5;
+	bool changeDealerValueAce6;
+	bool changeDealerValueAce7;
+	bool changeValueAce1;
+	bool changeValueAce2;
+	bool changeValueAce3;
+	bool changeValueAce4;
+	bool changeValueAce5;
+	bool changeValueAce6;
+	bool changeValueAce7;
 	public int totalPoint ;
 	public int totalDelaerPoint;
 
@@ -77,26 +77,26 @@ public class computer_script : MonoBehaviour
 			GUIplayer point_playerScript = (GUIplayer)point_player.GetComponent(typeof(GUIplayer));
 			GUIdealer point_dealerScript = (GUIdealer)point_dealer.GetComponent(typeof(GUIdealer));
 			GUImoney  MONEYplayerScript  = (GUImoney) MONEY.GetComponent(typeof(GUImoney));
-			GUIbet  AddToTotalBet        = (GUIbet)   BET. GetComponent(typeof(GUIbet));
+			GUIbet  BETplayerScript        = (GUIbet)   BET. GetComponent(typeof(GUIbet));
 
 
 
 
 
-                GameObject colliderObjectTest = GameObject.Find ("BG");
-				ScriptBJ colliderObjectTestScript = (ScriptBJ)colliderObjectTest.GetComponent(typeof(ScriptBJ));
-				thirdCardScript colliderObjectTestScript3rd = (thirdCardScript)colliderObjectTest.GetComponent(typeof(thirdCardScript));
-				firstDealerCard colliderObjFirstDealerCardScript = (firstDealerCard)colliderObjectTest.GetComponent(typeof(firstDealerCard));
-				fourthCard colliderObjectTestScript4th = (fourthCard)colliderObjectTest.GetComponent(typeof(fourthCard));
-				fifthCard colliderObjectTestScript5th = (fifthCard)colliderObjectTest.GetComponent(typeof(fifthCard));
-				sixthCard colliderObjectTestScript6th = (sixthCard)colliderObjectTest.GetComponent(typeof(sixthCard));
-				seventhCard colliderObjectTestScript7th = (seventhCard)colliderObjectTest.GetComponent(typeof(seventhCard));//all the Bg player variables
-				thirdCardDealerScript colliderObjectTestScript3rdDealer = (thirdCardDealerScript)colliderObjectTest.GetComponent(typeof(thirdCardDealerScript));
-				fourthDealerCardScript colliderObjectTestScript4thDealer = (fourthDealerCardScript)colliderObjectTest.GetComponent(typeof(fourthDealerCardScript));
-				fifthDealerCardScript colliderObjectTestScript5thDealer = (fifthDealerCardScript)colliderObjectTest.GetComponent(typeof(fifthDealerCardScript));
-				sixthDealerCardScript colliderObjectTestScript6thDealer = (sixthDealerCardScript)colliderObjectTest.GetComponent(typeof(sixthDealerCardScript));
-				seventhDealerCardScript colliderObjectTestScript7thDealer = (seventhDealerCardScript)colliderObjectTest.GetComponent(typeof(seventhDealerCardScript));//all the Bg DEALER variables
-				secondCardDealerScript colliderObjectTestScript2rdDealer = (secondCardDealerScript)colliderObjectTest.GetComponent(typeof(secondCardDealerScript));
+                GameObject BG = GameObject.Find ("BG");
+				ScriptBJ scriptBJ = (ScriptBJ)BG.GetComponent(typeof(ScriptBJ));
+				thirdCardScript thirdCardScript = (thirdCardScript)BG.GetComponent(typeof(thirdCardScript));
+				firstDealerCard firstDealerCard = (firstDealerCard)BG.GetComponent(typeof(firstDealerCard));
+				fourthCard fourthCard = (fourthCard)BG.GetComponent(typeof(fourthCard));
+				fifthCard fifthCard = (fifthCard)BG.GetComponent(typeof(fifthCard));
+				sixthCard sixthCard = (sixthCard)BG.GetComponent(typeof(sixthCard));
+				seventhCard seventhCard = (seventhCard)BG.GetComponent(typeof(seventhCard));//all the Bg player variables
+				thirdCardDealerScript thirdCardDealerScript = (thirdCardDealerScript)BG.GetComponent(typeof(thirdCardDealerScript));
+				fourthDealerCardScript fourthDealerCardScript = (fourthDealerCardScript)BG.GetComponent(typeof(fourthDealerCardScript));
+				fifthDealerCardScript fifthDealerCardScript = (fifthDealerCardScript)BG.GetComponent(typeof(fifthDealerCardScript));
+				sixthDealerCardScript sixthDealerCardScript = (sixthDealerCardScript)BG.GetComponent(typeof(sixthDealerCardScript));
+				seventhDealerCardScript seventhDealerCardScript = (seventhDealerCardScript)BG.GetComponent(typeof(seventhDealerCardScript));//all the Bg DEALER variables
+				secondCardDealerScript secondCardDealerScript = (secondCardDealerScript)BG.GetComponent(typeof(secondCardDealerScript));
 
 
 				GameObject secondCardPlayer = GameObject.Find("secondCard(Clone)");//is the clone for the check function
@@ -117,7 +117,7 @@ public class computer_script : MonoBehaviour
 
 				//   POINT TEXT SCRIPT-------------------------
 				MONEYplayerScript.money = money;
-				AddToTotalBet.bet 		= bet;
+				BETplayerScript.bet 		= bet;
 
 				point_dealerScript.pointD = totalDelaerPoint ; //this for the text mesh of the dealer ->s.Apply to the Gui-Point-Dealer object
 				point_playerScript.pointP = totalPoint ; //this for the text mesh of the player ->s.Apply to the Gui-Point-Player object
@@ -185,7 +185,7 @@ public class computer_script : MonoBehaviour
 													bet *= 2 ;
 													money -= bet / 2 ;
 
-													colliderObjectTestScript3rd.three = true ;
+													thirdCardScript.three = true ;
 													Double = true ;
 													StartDelaerCard = true;
 													Click = false ;
@@ -197,7 +197,7 @@ public class computer_script : MonoBehaviour
 												bet *= 2 ;
 												money -= bet / 2 ;
 
-												colliderObjectTestScript4th.MakeThe4th = true ;
+												fourthCard.MakeThe4th = true ;
 												Double = true ;
 												StartDelaerCard = true;
 												Click = false ;
@@ -209,7 +209,7 @@ public class computer_script : MonoBehaviour
 												bet *= 2 ;
 												money -= bet / 2 ;
 
-												colliderObjectTestScript5th.MakeThe5th = true ;
+												fifthCard.MakeThe5th = true ;
 												Double = true ;
 												StartDelaerCard = true;
 												Click = false ;
@@ -222,7 +222,7 @@ public class computer_script : MonoBehaviour
 												bet *= 2 ;
 												money -= bet / 2 ;
 
-												colliderObjectTestScript6th.MakeThe6th = true ;
+												sixthCard.MakeThe6th = true ;
 												Double = true ;
 												StartDelaerCard = true;
 												Click = false ;
@@ -235,7 +235,7 @@ public class computer_script : MonoBehaviour
 												money -= bet / 2 ;
 
 												Double = true ;
-												colliderObjectTestScript7th.MakeThe7th = true ;
+												seventhCard.MakeThe7th = true ;
 												StartDelaerCard = true;
 												Click = false ;
 											}
@@ -265,15 +265,15 @@ public class computer_script : MonoBehaviour
 									
 									if(firstCarPlayer == null){
 
-										colliderObjectTestScript.isClickedBet = true;
-										colliderObjFirstDealerCardScript.MakeThe1st = true ;// this mean that the firstCard Player->is coming
+										scriptBJ.isClickedBet = true;
+										firstDealerCard.MakeThe1st = true ;// this mean that the firstCard Player->is coming
 													
 									}
 											//if we are at the 2rd card
 											if( firstCardDealer != null && thirdCardPlayer == null  )
 											{
 												
-												colliderObjectTestScript3rd.three = true;
+												thirdCardScript.three = true;
 												Click = false ;
 											}
 
@@ -281,7 +281,7 @@ public class computer_script : MonoBehaviour
 											if( thirdCardPlayer != null && fourthCardPlayer == null )
 											{
 
-												colliderObjectTestScript4th.MakeThe4th = true ;
+												fourthCard.MakeThe4th = true ;
 												Click = false ;
 											}
 
@@ -289,7 +289,7 @@ public class computer_script : MonoBehaviour
 											if( fourthCardPlayer != null && fifthCardPlayer == null )
 											{
 
-												colliderObjectTestScript5th.MakeThe5th = true ;
+												fifthCard.MakeThe5th = true ;
 												Click = false ;
 											}
 
@@ -299,7 +299,7 @@ public class computer_script : MonoBehaviour
 											{
 
 
-												colliderObjectTestScript6th.MakeThe6th = true ;
+												sixthCard.MakeThe6th = true ;
 												Click = false ;
 											}
 
@@ -308,7 +308,7 @@ public class computer_script : MonoBehaviour
 											{
 
 
-												colliderObjectTestScript7th.MakeThe7th = true ;
+												seventhCard.MakeThe7th = true ;
 												Click = false ;
 											}
 
@@ -327,20 +327,20 @@ public class computer_script : MonoBehaviour
 //----------------------------------------------------------------------------------
 
 
-				int seventhDealerHandNumber = colliderObjectTestScript7thDealer.seventhDealerHandNumber;
-				int sixthDealerHandNumber = colliderObjectTestScript6thDealer.sixthDealerHandNumber;
-				int fifthDealerHandNumber = colliderObjectTestScript5thDealer.fifthDealerHandNumber;
-				int fourthDealerHandNumber = colliderObjectTestScript4thDealer.fourthDealerHandNumber;
-				int thirdDealerHandNumber = colliderObjectTestScript3rdDealer.thirdDealerHandNumber;
-				int secondDealerHandNumber = colliderObjectTestScript2rdDealer.secondDealerHandNumber;
-				int firstDealerHandNumber = colliderObjFirstDealerCardScript.firstDealerHandNumber;
-				int playerHandNumber = colliderObjectTestScript.playerHandNumber;
-				int secondplayerHandNumber = colliderObjectTestScript.secondplayerHandNumber;
-				int thirdPlayerHandNumber = colliderObjectTestScript3rd.thirdPlayerHandNumber;
-				int fourthPlayerHandNumber = colliderObjectTestScript4th.fourthPlayerHandNumber;
-				int fifthPlayerHandNumber = colliderObjectTestScript5th.fifthPlayerHandNumber;
-				int sixthPlayerHandNumber = colliderObjectTestScript6th.sixthPlayerHandNumber;
-				int seventhPlayerHandNumber = colliderObjectTestScript7th.seventhPlayerHandNumber;
+				int seventhDealerHandNumber = seventhDealerCardScript.seventhDealerHandNumber;
+				int sixthDealerHandNumber = sixthDealerCardScript.sixthDealerHandNumber;
+				int fifthDealerHandNumber = fifthDealerCardScript.fifthDealerHandNumber;
+				int fourthDealerHandNumber = fourthDealerCardScript.fourthDealerHandNumber;
+				int thirdDealerHandNumber = thirdCardDealerScript.thirdDealerHandNumber;
+				int secondDealerHandNumber = secondCardDealerScript.secondDealerHandNumber;
+				int firstDealerHandNumber = firstDealerCard.firstDealerHandNumber;
+				int playerHandNumber = scriptBJ.playerHandNumber;
+				int secondplayerHandNumber = scriptBJ.secondplayerHandNumber;
+				int thirdPlayerHandNumber = thirdCardScript.thirdPlayerHandNumber;
+				int fourthPlayerHandNumber = fourthCard.fourthPlayerHandNumber;
+				int fifthPlayerHandNumber = fifthCard.fifthPlayerHandNumber;
+				int sixthPlayerHandNumber = sixthCard.sixthPlayerHandNumber;
+				int seventhPlayerHandNumber = seventhCard.seventhPlayerHandNumber;
 
 
 				//------Those are all the How much is worth the first card the player has it
@@ -513,7 +513,7 @@ public class computer_script : MonoBehaviour
 
 								if(secondCardDealer == null)
 								{
-									colliderObjectTestScript2rdDealer.makeThe2rd = true ;
+									secondCardDealerScript.makeThe2rd = true ;
 
 									
 								}
@@ -547,7 +547,7 @@ public class computer_script : MonoBehaviour
 											stand = false ;
 											canReClickedStand = false ;
 
-												colliderObjectTestScript2rdDealer.makeThe2rd = true ;
+												secondCardDealerScript.makeThe2rd = true ;
 												
 
 
@@ -558,7 +558,7 @@ public class computer_script : MonoBehaviour
 											{
 
 
-												colliderObjectTestScript3rdDealer.makeThe3rd = true;
+												thirdCardDealerScript.makeThe3rd = true;
 											
 											}
 
@@ -566,7 +566,7 @@ public class computer_script : MonoBehaviour
 											if(thirdCardDealer != null && fourthCardDealer == null )
 											{
 
-												colliderObjectTestScript4thDealer.MakeThe4th = true ;
+												fourthDealerCardScript.MakeThe4th = true ;
 											
 											}
 
@@ -575,7 +575,7 @@ public class computer_script : MonoBehaviour
 											{
 
 
-												colliderObjectTestScript5thDealer.MakeThe5th = true ;
+												fifthDealerCardScript.MakeThe5th = true ;
 											
 											}
 
@@ -586,7 +586,7 @@ public class computer_script : MonoBehaviour
 
 
 
-												colliderObjectTestScript6thDealer.MakeThe6th = true ;
+												sixthDealerCardScript.MakeThe6th = true ;
 											
 											}
 
@@ -596,7 +596,7 @@ public class computer_script : MonoBehaviour
 
 
 
-												colliderObjectTestScript7thDealer.MakeThe7th = true ;
+												seventhDealerCardScript.MakeThe7th = true ;
 											
 											}else{ //7th card
 
@@ -686,8 +686,4 @@ public class computer_script : MonoBehaviour
 				
 
 		}
-
-	public virtual void Main ()
-	{
-	}
 }

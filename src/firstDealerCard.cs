@@ -83,12 +83,10 @@ public class firstDealerCard : MonoBehaviour {
 	// Update is called once per frame
 	public void Update () {
 
-		bool isKnownTheFirstCard = true;
-
 		GameObject is1stDealerCreated = GameObject.Find("firstCard DEaler(Clone)");
 
-		GameObject BackGroundManeger = GameObject.Find("BG");
-		ScriptBJ outputPlayerHands = (ScriptBJ)BackGroundManeger.GetComponent(typeof(ScriptBJ));;
+		GameObject BG = GameObject.Find("BG");
+		ScriptBJ outputPlayerHands = (ScriptBJ)BG.GetComponent(typeof(ScriptBJ));
 
 		if(is1stDealerCreated != null)
 		   isNotCrated = true;
@@ -96,7 +94,7 @@ public class firstDealerCard : MonoBehaviour {
 
 		bool makeTheSecondCard = false;
 		
-		if(MakeThe1st == isKnownTheFirstCard){
+		if(MakeThe1st){
 
 						if(!isNotCratedTheSecondCard)
 								makeTheSecondCard = true;

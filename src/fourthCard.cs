@@ -78,11 +78,11 @@ public class fourthCard : MonoBehaviour {
 	// Update is called once per frame
 	public void Update () {
 
-		GameObject checker = GameObject.Find("BG");	
-		ScriptBJ outputPlayerHands = (ScriptBJ)checker.GetComponent(typeof(ScriptBJ));
+		GameObject BG = GameObject.Find("BG");	
+		ScriptBJ outputPlayerHands = (ScriptBJ)BG.GetComponent(typeof(ScriptBJ));
 
-		thirdCardScript outputThirdCard = (thirdCardScript)checker.GetComponent(typeof(thirdCardScript));
-		firstDealerCard outputFirstDealerCard = (firstDealerCard)checker.GetComponent(typeof(firstDealerCard));
+		thirdCardScript outputThirdCard = (thirdCardScript)BG.GetComponent(typeof(thirdCardScript));
+		firstDealerCard outputFirstDealerCard = (firstDealerCard)BG.GetComponent(typeof(firstDealerCard));
 
 		bool isNewlyExtracted = false;
 
@@ -143,7 +143,7 @@ public class fourthCard : MonoBehaviour {
 
 		GameObject resetCard; 
 		if(isNewlyExtracted)
-			if((outputPlayerHands.playerHandType == fourthPlayerHandType && outputPlayerHands.playerHandNumber == fourthPlayerHandNumber )|| (outputPlayerHands.secondplayerHandNumber == fourthPlayerHandNumber && outputPlayerHands.secondplayerHandType ==fourthPlayerHandType  || (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(outputPlayerHands.dealerHandType, fourthPlayerHandType) && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(outputPlayerHands.dealerHandNumber, fourthPlayerHandNumber)) || (outputThirdCard.thirdPlayerHandType == fourthPlayerHandType && outputThirdCard.thirdPlayerHandNumber == fourthPlayerHandNumber) || (outputFirstDealerCard.firstDealerHandType == fourthPlayerHandType && outputFirstDealerCard.firstDealerHandNumber == fourthPlayerHandNumber))){
+			if((outputPlayerHands.playerHandType == fourthPlayerHandType && outputPlayerHands.playerHandNumber == fourthPlayerHandNumber )|| (outputPlayerHands.secondplayerHandNumber == fourthPlayerHandNumber && outputPlayerHands.secondplayerHandType ==fourthPlayerHandType  || (object.Equals(outputPlayerHands.dealerHandType, fourthPlayerHandType) && object.Equals(outputPlayerHands.dealerHandNumber, fourthPlayerHandNumber)) || (outputThirdCard.thirdPlayerHandType == fourthPlayerHandType && outputThirdCard.thirdPlayerHandNumber == fourthPlayerHandNumber) || (outputFirstDealerCard.firstDealerHandType == fourthPlayerHandType && outputFirstDealerCard.firstDealerHandNumber == fourthPlayerHandNumber))){
 						Debug.Log("the same");
 						resetCard = GameObject.Find("fourthCard(Clone)");
 						Destroy(resetCard);

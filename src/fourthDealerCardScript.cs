@@ -70,16 +70,16 @@ public class fourthDealerCardScript : UnityEngine.MonoBehaviour
 	
 	public virtual void  Update ()
 	{
-		UnityEngine.GameObject gameObject = UnityEngine.GameObject.Find("BG");
-		ScriptBJ scriptBJ = (ScriptBJ) gameObject.GetComponent(typeof(ScriptBJ));
-		thirdCardScript thirdCardScript = (thirdCardScript) gameObject.GetComponent(typeof(thirdCardScript));
-		fourthCard fourthCard = (fourthCard) gameObject.GetComponent(typeof(fourthCard));
-		fifthCard fifthCard = (fifthCard) gameObject.GetComponent(typeof(fifthCard));
-		sixthCard sixthCard = (sixthCard) gameObject.GetComponent(typeof(sixthCard));
-		seventhCard seventhCard = (seventhCard) gameObject.GetComponent(typeof(seventhCard));
-		thirdCardDealerScript thirdCardDealerScript = (thirdCardDealerScript) gameObject.GetComponent(typeof(thirdCardDealerScript));
-		secondCardDealerScript secondCardDealerScript = (secondCardDealerScript) gameObject.GetComponent(typeof(secondCardDealerScript));
-		firstDealerCard firstDealerCard = (firstDealerCard)gameObject.GetComponent(typeof(firstDealerCard));
+		UnityEngine.GameObject BG = UnityEngine.GameObject.Find("BG");
+		ScriptBJ scriptBJ = (ScriptBJ) BG.GetComponent(typeof(ScriptBJ));
+		thirdCardScript thirdCardScript = (thirdCardScript) BG.GetComponent(typeof(thirdCardScript));
+		fourthCard fourthCard = (fourthCard) BG.GetComponent(typeof(fourthCard));
+		fifthCard fifthCard = (fifthCard) BG.GetComponent(typeof(fifthCard));
+		sixthCard sixthCard = (sixthCard) BG.GetComponent(typeof(sixthCard));
+		seventhCard seventhCard = (seventhCard) BG.GetComponent(typeof(seventhCard));
+		thirdCardDealerScript thirdCardDealerScript = (thirdCardDealerScript) BG.GetComponent(typeof(thirdCardDealerScript));
+		secondCardDealerScript secondCardDealerScript = (secondCardDealerScript) BG.GetComponent(typeof(secondCardDealerScript));
+		firstDealerCard firstDealerCard = (firstDealerCard)BG.GetComponent(typeof(firstDealerCard));
 		
 		if (this.MakeThe4th)
 		{
@@ -157,13 +157,13 @@ public class fourthDealerCardScript : UnityEngine.MonoBehaviour
 		}
 		if (this.fourthDealerHandType > 0 && this.fourthDealerHandNumber > 0)
 		{
-			if ((scriptBJ.playerHandType == this.fourthDealerHandType && scriptBJ.playerHandNumber == this.fourthDealerHandNumber) || (scriptBJ.secondplayerHandNumber == this.fourthDealerHandNumber && scriptBJ.secondplayerHandType == this.fourthDealerHandType) || (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(scriptBJ.dealerHandType, (object) this.fourthDealerHandType) && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(scriptBJ.dealerHandNumber, (object) this.fourthDealerHandNumber)) || (thirdCardScript.thirdPlayerHandType == this.fourthDealerHandType && thirdCardScript.thirdPlayerHandNumber == this.fourthDealerHandNumber) || (fourthCard.fourthPlayerHandType == this.fourthDealerHandType && fourthCard.fourthPlayerHandNumber == this.fourthDealerHandNumber) || (fifthCard.fifthPlayerHandNumber == this.fourthDealerHandNumber && fifthCard.fifthPlayerHandType == this.fourthDealerHandType) || (sixthCard.sixthPlayerHandNumber == this.fourthDealerHandNumber && sixthCard.sixthPlayerHandType == this.fourthDealerHandType) || (seventhCard.seventhPlayerHandType == this.fourthDealerHandType && seventhCard.seventhPlayerHandNumber == this.fourthDealerHandNumber) || (secondCardDealerScript.secondDealerHandType == this.fourthDealerHandType && secondCardDealerScript.secondDealerHandNumber == this.fourthDealerHandNumber) || (thirdCardDealerScript.thirdDealerHandType == this.fourthDealerHandType && thirdCardDealerScript.thirdDealerHandNumber == this.fourthDealerHandNumber) || (firstDealerCard.firstDealerHandType == this.fourthDealerHandType && firstDealerCard.firstDealerHandNumber == this.fourthDealerHandNumber))
+			if ((scriptBJ.playerHandType == this.fourthDealerHandType && scriptBJ.playerHandNumber == this.fourthDealerHandNumber) || (scriptBJ.secondplayerHandNumber == this.fourthDealerHandNumber && scriptBJ.secondplayerHandType == this.fourthDealerHandType) || (object.Equals(scriptBJ.dealerHandType, this.fourthDealerHandType) && object.Equals(scriptBJ.dealerHandNumber, this.fourthDealerHandNumber)) || (thirdCardScript.thirdPlayerHandType == this.fourthDealerHandType && thirdCardScript.thirdPlayerHandNumber == this.fourthDealerHandNumber) || (fourthCard.fourthPlayerHandType == this.fourthDealerHandType && fourthCard.fourthPlayerHandNumber == this.fourthDealerHandNumber) || (fifthCard.fifthPlayerHandNumber == this.fourthDealerHandNumber && fifthCard.fifthPlayerHandType == this.fourthDealerHandType) || (sixthCard.sixthPlayerHandNumber == this.fourthDealerHandNumber && sixthCard.sixthPlayerHandType == this.fourthDealerHandType) || (seventhCard.seventhPlayerHandType == this.fourthDealerHandType && seventhCard.seventhPlayerHandNumber == this.fourthDealerHandNumber) || (secondCardDealerScript.secondDealerHandType == this.fourthDealerHandType && secondCardDealerScript.secondDealerHandNumber == this.fourthDealerHandNumber) || (thirdCardDealerScript.thirdDealerHandType == this.fourthDealerHandType && thirdCardDealerScript.thirdDealerHandNumber == this.fourthDealerHandNumber) || (firstDealerCard.firstDealerHandType == this.fourthDealerHandType && firstDealerCard.firstDealerHandNumber == this.fourthDealerHandNumber))
 			{
 				UnityEngine.Debug.Log("the same");
 				UnityEngine.Debug.Log(this.fourthDealerHandType);
 				UnityEngine.Debug.Log(this.fourthDealerHandNumber);
-				UnityEngine.GameObject gameObject2 = UnityEngine.GameObject.Find("fourthCardDealer(Clone)");
-				UnityEngine.Object.Destroy(gameObject2);
+				UnityEngine.GameObject clone4th = UnityEngine.GameObject.Find("fourthCardDealer(Clone)");
+				UnityEngine.Object.Destroy(clone4th);
 				this.MakeThe4th = true;
 				this.isNotCrated = false;
 			}
@@ -172,14 +172,14 @@ public class fourthDealerCardScript : UnityEngine.MonoBehaviour
 				this.makeTheDealerFourthCard = true;
 			}
 		}
-		UnityEngine.GameObject gameObject3 = null;
+		UnityEngine.GameObject createdCard = null;
 		if (this.makeTheDealerFourthCard)
 		{
-			gameObject3 = (UnityEngine.GameObject) UnityEngine.Object.Instantiate(this.cardDealerSecond, new UnityEngine.Vector3(base.transform.position.x + 4f, base.transform.position.y + 1f, base.transform.position.z + 3f), UnityEngine.Quaternion.identity);
+			createdCard = (UnityEngine.GameObject) UnityEngine.Object.Instantiate(this.cardDealerSecond, new UnityEngine.Vector3(base.transform.position.x + 4f, base.transform.position.y + 1f, base.transform.position.z + 3f), UnityEngine.Quaternion.identity);
 			this.isNotCrated = true;
 			this.makeTheDealerFourthCard = false;
 		}
-		if (gameObject3 == null)
+		if (createdCard == null)
 		{
 			return;
 		}
@@ -187,225 +187,221 @@ public class fourthDealerCardScript : UnityEngine.MonoBehaviour
 		{
 			if (this.fourthDealerHandNumber == 1)
 			{
-				gameObject3.renderer.material.mainTexture = this.AS;
+				createdCard.renderer.material.mainTexture = this.AS;
 			}
 			if (this.fourthDealerHandNumber == 2)
 			{
-				gameObject3.renderer.material.mainTexture = this.twoS;
+				createdCard.renderer.material.mainTexture = this.twoS;
 			}
 			if (this.fourthDealerHandNumber == 3)
 			{
-				gameObject3.renderer.material.mainTexture = this.threeS;
+				createdCard.renderer.material.mainTexture = this.threeS;
 			}
 			if (this.fourthDealerHandNumber == 4)
 			{
-				gameObject3.renderer.material.mainTexture = this.fourS;
+				createdCard.renderer.material.mainTexture = this.fourS;
 			}
 			if (this.fourthDealerHandNumber == 5)
 			{
-				gameObject3.renderer.material.mainTexture = this.fiveS;
+				createdCard.renderer.material.mainTexture = this.fiveS;
 			}
 			if (this.fourthDealerHandNumber == 6)
 			{
-				gameObject3.renderer.material.mainTexture = this.sixS;
+				createdCard.renderer.material.mainTexture = this.sixS;
 			}
 			if (this.fourthDealerHandNumber == 7)
 			{
-				gameObject3.renderer.material.mainTexture = this.sevenS;
+				createdCard.renderer.material.mainTexture = this.sevenS;
 			}
 			if (this.fourthDealerHandNumber == 8)
 			{
-				gameObject3.renderer.material.mainTexture = this.eightS;
+				createdCard.renderer.material.mainTexture = this.eightS;
 			}
 			if (this.fourthDealerHandNumber == 9)
 			{
-				gameObject3.renderer.material.mainTexture = this.nineS;
+				createdCard.renderer.material.mainTexture = this.nineS;
 			}
 			if (this.fourthDealerHandNumber == 10)
 			{
-				gameObject3.renderer.material.mainTexture = this.tenS;
+				createdCard.renderer.material.mainTexture = this.tenS;
 			}
 			if (this.fourthDealerHandNumber == 11)
 			{
-				gameObject3.renderer.material.mainTexture = this.elevenS;
+				createdCard.renderer.material.mainTexture = this.elevenS;
 			}
 			if (this.fourthDealerHandNumber == 12)
 			{
-				gameObject3.renderer.material.mainTexture = this.twelveS;
+				createdCard.renderer.material.mainTexture = this.twelveS;
 			}
 			if (this.fourthDealerHandNumber == 13)
 			{
-				gameObject3.renderer.material.mainTexture = this.thirteenS;
+				createdCard.renderer.material.mainTexture = this.thirteenS;
 			}
 		}
 		if (this.fourthDealerHandType == 2)
 		{
 			if (this.fourthDealerHandNumber == 1)
 			{
-				gameObject3.renderer.material.mainTexture = this.Ah;
+				createdCard.renderer.material.mainTexture = this.Ah;
 			}
 			if (this.fourthDealerHandNumber == 2)
 			{
-				gameObject3.renderer.material.mainTexture = this.twoH;
+				createdCard.renderer.material.mainTexture = this.twoH;
 			}
 			if (this.fourthDealerHandNumber == 3)
 			{
-				gameObject3.renderer.material.mainTexture = this.threeH;
+				createdCard.renderer.material.mainTexture = this.threeH;
 			}
 			if (this.fourthDealerHandNumber == 4)
 			{
-				gameObject3.renderer.material.mainTexture = this.fourH;
+				createdCard.renderer.material.mainTexture = this.fourH;
 			}
 			if (this.fourthDealerHandNumber == 5)
 			{
-				gameObject3.renderer.material.mainTexture = this.fiveH;
+				createdCard.renderer.material.mainTexture = this.fiveH;
 			}
 			if (this.fourthDealerHandNumber == 6)
 			{
-				gameObject3.renderer.material.mainTexture = this.sixH;
+				createdCard.renderer.material.mainTexture = this.sixH;
 			}
 			if (this.fourthDealerHandNumber == 7)
 			{
-				gameObject3.renderer.material.mainTexture = this.sevenH;
+				createdCard.renderer.material.mainTexture = this.sevenH;
 			}
 			if (this.fourthDealerHandNumber == 8)
 			{
-				gameObject3.renderer.material.mainTexture = this.eightH;
+				createdCard.renderer.material.mainTexture = this.eightH;
 			}
 			if (this.fourthDealerHandNumber == 9)
 			{
-				gameObject3.renderer.material.mainTexture = this.nineH;
+				createdCard.renderer.material.mainTexture = this.nineH;
 			}
 			if (this.fourthDealerHandNumber == 10)
 			{
-				gameObject3.renderer.material.mainTexture = this.tenH;
+				createdCard.renderer.material.mainTexture = this.tenH;
 			}
 			if (this.fourthDealerHandNumber == 11)
 			{
-				gameObject3.renderer.material.mainTexture = this.elevenH;
+				createdCard.renderer.material.mainTexture = this.elevenH;
 			}
 			if (this.fourthDealerHandNumber == 12)
 			{
-				gameObject3.renderer.material.mainTexture = this.twelveH;
+				createdCard.renderer.material.mainTexture = this.twelveH;
 			}
 			if (this.fourthDealerHandNumber == 13)
 			{
-				gameObject3.renderer.material.mainTexture = this.thirteenH;
+				createdCard.renderer.material.mainTexture = this.thirteenH;
 			}
 		}
 		if (this.fourthDealerHandType == 3)
 		{
 			if (this.fourthDealerHandNumber == 1)
 			{
-				gameObject3.renderer.material.mainTexture = this.AC;
+				createdCard.renderer.material.mainTexture = this.AC;
 			}
 			if (this.fourthDealerHandNumber == 2)
 			{
-				gameObject3.renderer.material.mainTexture = this.twoC;
+				createdCard.renderer.material.mainTexture = this.twoC;
 			}
 			if (this.fourthDealerHandNumber == 3)
 			{
-				gameObject3.renderer.material.mainTexture = this.threeC;
+				createdCard.renderer.material.mainTexture = this.threeC;
 			}
 			if (this.fourthDealerHandNumber == 4)
 			{
-				gameObject3.renderer.material.mainTexture = this.fourC;
+				createdCard.renderer.material.mainTexture = this.fourC;
 			}
 			if (this.fourthDealerHandNumber == 5)
 			{
-				gameObject3.renderer.material.mainTexture = this.fiveC;
+				createdCard.renderer.material.mainTexture = this.fiveC;
 			}
 			if (this.fourthDealerHandNumber == 6)
 			{
-				gameObject3.renderer.material.mainTexture = this.sixC;
+				createdCard.renderer.material.mainTexture = this.sixC;
 			}
 			if (this.fourthDealerHandNumber == 7)
 			{
-				gameObject3.renderer.material.mainTexture = this.sevenC;
+				createdCard.renderer.material.mainTexture = this.sevenC;
 			}
 			if (this.fourthDealerHandNumber == 8)
 			{
-				gameObject3.renderer.material.mainTexture = this.eightC;
+				createdCard.renderer.material.mainTexture = this.eightC;
 			}
 			if (this.fourthDealerHandNumber == 9)
 			{
-				gameObject3.renderer.material.mainTexture = this.nineC;
+				createdCard.renderer.material.mainTexture = this.nineC;
 			}
 			if (this.fourthDealerHandNumber == 10)
 			{
-				gameObject3.renderer.material.mainTexture = this.tenC;
+				createdCard.renderer.material.mainTexture = this.tenC;
 			}
 			if (this.fourthDealerHandNumber == 11)
 			{
-				gameObject3.renderer.material.mainTexture = this.elevenC;
+				createdCard.renderer.material.mainTexture = this.elevenC;
 			}
 			if (this.fourthDealerHandNumber == 12)
 			{
-				gameObject3.renderer.material.mainTexture = this.twelveC;
+				createdCard.renderer.material.mainTexture = this.twelveC;
 			}
 			if (this.fourthDealerHandNumber == 13)
 			{
-				gameObject3.renderer.material.mainTexture = this.thirteenC;
+				createdCard.renderer.material.mainTexture = this.thirteenC;
 			}
 		}
 		if (this.fourthDealerHandType == 4)
 		{
 			if (this.fourthDealerHandNumber == 1)
 			{
-				gameObject3.renderer.material.mainTexture = this.AD;
+				createdCard.renderer.material.mainTexture = this.AD;
 			}
 			if (this.fourthDealerHandNumber == 2)
 			{
-				gameObject3.renderer.material.mainTexture = this.twoD;
+				createdCard.renderer.material.mainTexture = this.twoD;
 			}
 			if (this.fourthDealerHandNumber == 3)
 			{
-				gameObject3.renderer.material.mainTexture = this.threeD;
+				createdCard.renderer.material.mainTexture = this.threeD;
 			}
 			if (this.fourthDealerHandNumber == 4)
 			{
-				gameObject3.renderer.material.mainTexture = this.fourD;
+				createdCard.renderer.material.mainTexture = this.fourD;
 			}
 			if (this.fourthDealerHandNumber == 5)
 			{
-				gameObject3.renderer.material.mainTexture = this.fiveD;
+				createdCard.renderer.material.mainTexture = this.fiveD;
 			}
 			if (this.fourthDealerHandNumber == 6)
 			{
-				gameObject3.renderer.material.mainTexture = this.sixD;
+				createdCard.renderer.material.mainTexture = this.sixD;
 			}
 			if (this.fourthDealerHandNumber == 7)
 			{
-				gameObject3.renderer.material.mainTexture = this.sevenD;
+				createdCard.renderer.material.mainTexture = this.sevenD;
 			}
 			if (this.fourthDealerHandNumber == 8)
 			{
-				gameObject3.renderer.material.mainTexture = this.eightD;
+				createdCard.renderer.material.mainTexture = this.eightD;
 			}
 			if (this.fourthDealerHandNumber == 9)
 			{
-				gameObject3.renderer.material.mainTexture = this.nineD;
+				createdCard.renderer.material.mainTexture = this.nineD;
 			}
 			if (this.fourthDealerHandNumber == 10)
 			{
-				gameObject3.renderer.material.mainTexture = this.tenD;
+				createdCard.renderer.material.mainTexture = this.tenD;
 			}
 			if (this.fourthDealerHandNumber == 11)
 			{
-				gameObject3.renderer.material.mainTexture = this.elevenD;
+				createdCard.renderer.material.mainTexture = this.elevenD;
 			}
 			if (this.fourthDealerHandNumber == 12)
 			{
-				gameObject3.renderer.material.mainTexture = this.twelveD;
+				createdCard.renderer.material.mainTexture = this.twelveD;
 			}
 			if (this.fourthDealerHandNumber == 13)
 			{
-				gameObject3.renderer.material.mainTexture = this.thirteenD;
+				createdCard.renderer.material.mainTexture = this.thirteenD;
 			}
 		}
-	}
-	
-	public virtual void  Main ()
-	{
 	}
 }

@@ -6,8 +6,4 @@ public class guiObject2 : UnityEngine.MonoBehaviour
 	public virtual void  Update ()
 	{
 	}
-	
-	public virtual void  Main ()
-	{
-	}
 }

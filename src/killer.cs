@@ -12,8 +12,6 @@ public class killer: MonoBehaviour {
 	public GameObject container;
 	public GUIText winText;
 	public static bool enable = true;
-	public killer() {
-	}
 	public virtual void Start() {
 		enable = true;
 	}

@@ -6,8 +6,6 @@ using UnityEngine;
 using System; using System.Collections; using System.Collections.Generic;
 [Serializable]
 public class restart: MonoBehaviour {
-	public restart() {
-	}
 	public virtual void OnMouseDown() {
 		Application.LoadLevel (Application.loadedLevel);
 	}

@@ -70,15 +70,15 @@ public class secondCardDealerScript : UnityEngine.MonoBehaviour
 	
 	public virtual void  Update ()
 	{
-		UnityEngine.GameObject gameObject = UnityEngine.GameObject.Find("BG");
-		ScriptBJ scriptBJ = (ScriptBJ) gameObject.GetComponent(typeof(ScriptBJ));
-		thirdCardScript thirdCardScript = (thirdCardScript) gameObject.GetComponent(typeof(thirdCardScript));
-		fourthCard fourthCard = (fourthCard) gameObject.GetComponent(typeof(fourthCard));
-		fifthCard fifthCard = (fifthCard) gameObject.GetComponent(typeof(fifthCard));
-		sixthCard sixthCard = (sixthCard) gameObject.GetComponent(typeof(sixthCard));
-		seventhCard seventhCard = (seventhCard) gameObject.GetComponent(typeof(seventhCard));
-		UnityEngine.GameObject gameObject2 = UnityEngine.GameObject.Find("secondCard DEalerDelate(Clone)");
-		firstDealerCard firstDealerCard = (firstDealerCard) gameObject.GetComponent(typeof(firstDealerCard));
+		UnityEngine.GameObject BG = UnityEngine.GameObject.Find("BG");
+		ScriptBJ scriptBJ = (ScriptBJ) BG.GetComponent(typeof(ScriptBJ));
+		thirdCardScript thirdCardScript = (thirdCardScript) BG.GetComponent(typeof(thirdCardScript));
+		fourthCard fourthCard = (fourthCard) BG.GetComponent(typeof(fourthCard));
+		fifthCard fifthCard = (fifthCard) BG.GetComponent(typeof(fifthCard));
+		sixthCard sixthCard = (sixthCard) BG.GetComponent(typeof(sixthCard));
+		seventhCard seventhCard = (seventhCard) BG.GetComponent(typeof(seventhCard));
+		UnityEngine.GameObject secondCardToDelete = UnityEngine.GameObject.Find("secondCard DEalerDelate(Clone)");
+		firstDealerCard firstDealerCard = (firstDealerCard) BG.GetComponent(typeof(firstDealerCard));
 		if (this.makeThe2rd)
 		{
 			this.extractDealer2Type = UnityEngine.Random.value;
@@ -153,10 +153,10 @@ public class secondCardDealerScript : UnityEngine.MonoBehaviour
 		{
 			this.secondDealerHandNumber = 1;
 		}
-		UnityEngine.GameObject gameObject3 = null;
+		UnityEngine.GameObject createdCard = null;
 		if (this.secondDealerHandNumber > 0 && this.secondDealerHandType > 0)
 		{
-			if ((scriptBJ.playerHandType == this.secondDealerHandType && scriptBJ.playerHandNumber == this.secondDealerHandNumber) || (scriptBJ.secondplayerHandNumber == this.secondDealerHandNumber && scriptBJ.secondplayerHandType == this.secondDealerHandType) || (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(scriptBJ.dealerHandType, (object) this.secondDealerHandType) && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(scriptBJ.dealerHandNumber, (object) this.secondDealerHandNumber)) || (thirdCardScript.thirdPlayerHandType == this.secondDealerHandType && thirdCardScript.thirdPlayerHandNumber == this.secondDealerHandNumber) || (fourthCard.fourthPlayerHandType == this.secondDealerHandType && fourthCard.fourthPlayerHandNumber == this.secondDealerHandNumber) || (fifthCard.fifthPlayerHandNumber == this.secondDealerHandNumber && fifthCard.fifthPlayerHandType == this.secondDealerHandType) || (sixthCard.sixthPlayerHandNumber == this.secondDealerHandNumber && sixthCard.sixthPlayerHandType == this.secondDealerHandType) || (seventhCard.seventhPlayerHandType == this.secondDealerHandType && seventhCard.seventhPlayerHandNumber == this.secondDealerHandNumber) || (firstDealerCard.firstDealerHandType == this.secondDealerHandType && firstDealerCard.firstDealerHandNumber == this.secondDealerHandNumber))
+			if ((scriptBJ.playerHandType == this.secondDealerHandType && scriptBJ.playerHandNumber == this.secondDealerHandNumber) || (scriptBJ.secondplayerHandNumber == this.secondDealerHandNumber && scriptBJ.secondplayerHandType == this.secondDealerHandType) || (object.Equals(scriptBJ.dealerHandType, this.secondDealerHandType) && object.Equals(scriptBJ.dealerHandNumber, this.secondDealerHandNumber)) || (thirdCardScript.thirdPlayerHandType == this.secondDealerHandType && thirdCardScript.thirdPlayerHandNumber == this.secondDealerHandNumber) || (fourthCard.fourthPlayerHandType == this.secondDealerHandType && fourthCard.fourthPlayerHandNumber == this.secondDealerHandNumber) || (fifthCard.fifthPlayerHandNumber == this.secondDealerHandNumber && fifthCard.fifthPlayerHandType == this.secondDealerHandType) || (sixthCard.sixthPlayerHandNumber == this.secondDealerHandNumber && sixthCard.sixthPlayerHandType == this.secondDealerHandType) || (seventhCard.seventhPlayerHandType == this.secondDealerHandType && seventhCard.seventhPlayerHandNumber == this.secondDealerHandNumber) || (firstDealerCard.firstDealerHandType == this.secondDealerHandType && firstDealerCard.firstDealerHandNumber == this.secondDealerHandNumber))
 			{
 				UnityEngine.Debug.Log("the same");
 				this.makeThe2rd = true;
@@ -165,13 +165,13 @@ public class secondCardDealerScript : UnityEngine.MonoBehaviour
 			{
 				if (!this.isNotCrated)
 				{
-					gameObject3 = (UnityEngine.GameObject) UnityEngine.Object.Instantiate(this.cardDealerSecond, new UnityEngine.Vector3(base.transform.position.x, base.transform.position.y + 1f, base.transform.position.z + 3f), UnityEngine.Quaternion.identity);
+					createdCard = (UnityEngine.GameObject) UnityEngine.Object.Instantiate(this.cardDealerSecond, new UnityEngine.Vector3(base.transform.position.x, base.transform.position.y + 1f, base.transform.position.z + 3f), UnityEngine.Quaternion.identity);
 				}
-				UnityEngine.Object.Destroy(gameObject2);
+				UnityEngine.Object.Destroy(secondCardToDelete);
 				this.isNotCrated = true;
 			}
 		}
-		if (gameObject3 == null)
+		if (createdCard == null)
 		{
 			return;
 		}
@@ -179,225 +179,221 @@ public class secondCardDealerScript : UnityEngine.MonoBehaviour
 		{
 			if (this.secondDealerHandNumber == 1)
 			{
-				gameObject3.renderer.material.mainTexture = this.AS;
+				createdCard.renderer.material.mainTexture = this.AS;
 			}
 			if (this.secondDealerHandNumber == 2)
 			{
-				gameObject3.renderer.material.mainTexture = this.twoS;
+				createdCard.renderer.material.mainTexture = this.twoS;
 			}
 			if (this.secondDealerHandNumber == 3)
 			{
-				gameObject3.renderer.material.mainTexture = this.threeS;
+				createdCard.renderer.material.mainTexture = this.threeS;
 			}
 			if (this.secondDealerHandNumber == 4)
 			{
-				gameObject3.renderer.material.mainTexture = this.fourS;
+				createdCard.renderer.material.mainTexture = this.fourS;
 			}
 			if (this.secondDealerHandNumber == 5)
 			{
-				gameObject3.renderer.material.mainTexture = this.fiveS;
+				createdCard.renderer.material.mainTexture = this.fiveS;
 			}
 			if (this.secondDealerHandNumber == 6)
 			{
-				gameObject3.renderer.material.mainTexture = this.sixS;
+				createdCard.renderer.material.mainTexture = this.sixS;
 			}
 			if (this.secondDealerHandNumber == 7)
 			{
-				gameObject3.renderer.material.mainTexture = this.sevenS;
+				createdCard.renderer.material.mainTexture = this.sevenS;
 			}
 			if (this.secondDealerHandNumber == 8)
 			{
-				gameObject3.renderer.material.mainTexture = this.eightS;
+				createdCard.renderer.material.mainTexture = this.eightS;
 			}
 			if (this.secondDealerHandNumber == 9)
 			{
-				gameObject3.renderer.material.mainTexture = this.nineS;
+				createdCard.renderer.material.mainTexture = this.nineS;
 			}
 			if (this.secondDealerHandNumber == 10)
 			{
-				gameObject3.renderer.material.mainTexture = this.tenS;
+				createdCard.renderer.material.mainTexture = this.tenS;
 			}
 			if (this.secondDealerHandNumber == 11)
 			{
-				gameObject3.renderer.material.mainTexture = this.elevenS;
+				createdCard.renderer.material.mainTexture = this.elevenS;
 			}
 			if (this.secondDealerHandNumber == 12)
 			{
-				gameObject3.renderer.material.mainTexture = this.twelveS;
+				createdCard.renderer.material.mainTexture = this.twelveS;
 			}
 			if (this.secondDealerHandNumber == 13)
 			{
-				gameObject3.renderer.material.mainTexture = this.thirteenS;
+				createdCard.renderer.material.mainTexture = this.thirteenS;
 			}
 		}
 		if (this.secondDealerHandType == 2)
 		{
 			if (this.secondDealerHandNumber == 1)
 			{
-				gameObject3.renderer.material.mainTexture = this.Ah;
+				createdCard.renderer.material.mainTexture = this.Ah;
 			}
 			if (this.secondDealerHandNumber == 2)
 			{
-				gameObject3.renderer.material.mainTexture = this.twoH;
+				createdCard.renderer.material.mainTexture = this.twoH;
 			}
 			if (this.secondDealerHandNumber == 3)
 			{
-				gameObject3.renderer.material.mainTexture = this.threeH;
+				createdCard.renderer.material.mainTexture = this.threeH;
 			}
 			if (this.secondDealerHandNumber == 4)
 			{
-				gameObject3.renderer.material.mainTexture = this.fourH;
+				createdCard.renderer.material.mainTexture = this.fourH;
 			}
 			if (this.secondDealerHandNumber == 5)
 			{
-				gameObject3.renderer.material.mainTexture = this.fiveH;
+				createdCard.renderer.material.mainTexture = this.fiveH;
 			}
 			if (this.secondDealerHandNumber == 6)
 			{
-				gameObject3.renderer.material.mainTexture = this.sixH;
+				createdCard.renderer.material.mainTexture = this.sixH;
 			}
 			if (this.secondDealerHandNumber == 7)
 			{
-				gameObject3.renderer.material.mainTexture = this.sevenH;
+				createdCard.renderer.material.mainTexture = this.sevenH;
 			}
 			if (this.secondDealerHandNumber == 8)
 			{
-				gameObject3.renderer.material.mainTexture = this.eightH;
+				createdCard.renderer.material.mainTexture = this.eightH;
 			}
 			if (this.secondDealerHandNumber == 9)
 			{
-				gameObject3.renderer.material.mainTexture = this.nineH;
+				createdCard.renderer.material.mainTexture = this.nineH;
 			}
 			if (this.secondDealerHandNumber == 10)
 			{
-				gameObject3.renderer.material.mainTexture = this.tenH;
+				createdCard.renderer.material.mainTexture = this.tenH;
 			}
 			if (this.secondDealerHandNumber == 11)
 			{
-				gameObject3.renderer.material.mainTexture = this.elevenH;
+				createdCard.renderer.material.mainTexture = this.elevenH;
 			}
 			if (this.secondDealerHandNumber == 12)
 			{
-				gameObject3.renderer.material.mainTexture = this.twelveH;
+				createdCard.renderer.material.mainTexture = this.twelveH;
 			}
 			if (this.secondDealerHandNumber == 13)
 			{
-				gameObject3.renderer.material.mainTexture = this.thirteenH;
+				createdCard.renderer.material.mainTexture = this.thirteenH;
 			}
 		}
 		if (this.secondDealerHandType == 3)
 		{
 			if (this.secondDealerHandNumber == 1)
 			{
-				gameObject3.renderer.material.mainTexture = this.AC;
+				createdCard.renderer.material.mainTexture = this.AC;
 			}
 			if (this.secondDealerHandNumber == 2)
 			{
-				gameObject3.renderer.material.mainTexture = this.twoC;
+				createdCard.renderer.material.mainTexture = this.twoC;
 			}
 			if (this.secondDealerHandNumber == 3)
 			{
-				gameObject3.renderer.material.mainTexture = this.threeC;
+				createdCard.renderer.material.mainTexture = this.threeC;
 			}
 			if (this.secondDealerHandNumber == 4)
 			{
-				gameObject3.renderer.material.mainTexture = this.fourC;
+				createdCard.renderer.material.mainTexture = this.fourC;
 			}
 			if (this.secondDealerHandNumber == 5)
 			{
-				gameObject3.renderer.material.mainTexture = this.fiveC;
+				createdCard.renderer.material.mainTexture = this.fiveC;
 			}
 			if (this.secondDealerHandNumber == 6)
 			{
-				gameObject3.renderer.material.mainTexture = this.sixC;
+				createdCard.renderer.material.mainTexture = this.sixC;
 			}
 			if (this.secondDealerHandNumber == 7)
 			{
-				gameObject3.renderer.material.mainTexture = this.sevenC;
+				createdCard.renderer.material.mainTexture = this.sevenC;
 			}
 			if (this.secondDealerHandNumber == 8)
 			{
-				gameObject3.renderer.material.mainTexture = this.eightC;
+				createdCard.renderer.material.mainTexture = this.eightC;
 			}
 			if (this.secondDealerHandNumber == 9)
 			{
-				gameObject3.renderer.material.mainTexture = this.nineC;
+				createdCard.renderer.material.mainTexture = this.nineC;
 			}
 			if (this.secondDealerHandNumber == 10)
 			{
-				gameObject3.renderer.material.mainTexture = this.tenC;
+				createdCard.renderer.material.mainTexture = this.tenC;
 			}
 			if (this.secondDealerHandNumber == 11)
 			{
-				gameObject3.renderer.material.mainTexture = this.elevenC;
+				createdCard.renderer.material.mainTexture = this.elevenC;
 			}
 			if (this.secondDealerHandNumber == 12)
 			{
-				gameObject3.renderer.material.mainTexture = this.twelveC;
+				createdCard.renderer.material.mainTexture = this.twelveC;
 			}
 			if (this.secondDealerHandNumber == 13)
 			{
-				gameObject3.renderer.material.mainTexture = this.thirteenC;
+				createdCard.renderer.material.mainTexture = this.thirteenC;
 			}
 		}
 		if (this.secondDealerHandType == 4)
 		{
 			if (this.secondDealerHandNumber == 1)
 			{
-				gameObject3.renderer.material.mainTexture = this.AD;
+				createdCard.renderer.material.mainTexture = this.AD;
 			}
 			if (this.secondDealerHandNumber == 2)
 			{
-				gameObject3.renderer.material.mainTexture = this.twoD;
+				createdCard.renderer.material.mainTexture = this.twoD;
 			}
 			if (this.secondDealerHandNumber == 3)
 			{
-				gameObject3.renderer.material.mainTexture = this.threeD;
+				createdCard.renderer.material.mainTexture = this.threeD;
 			}
 			if (this.secondDealerHandNumber == 4)
 			{
-				gameObject3.renderer.material.mainTexture = this.fourD;
+				createdCard.renderer.material.mainTexture = this.fourD;
 			}
 			if (this.secondDealerHandNumber == 5)
 			{
-				gameObject3.renderer.material.mainTexture = this.fiveD;
+				createdCard.renderer.material.mainTexture = this.fiveD;
 			}
 			if (this.secondDealerHandNumber == 6)
 			{
-				gameObject3.renderer.material.mainTexture = this.sixD;
+				createdCard.renderer.material.mainTexture = this.sixD;
 			}
 			if (this.secondDealerHandNumber == 7)
 			{
-				gameObject3.renderer.material.mainTexture = this.sevenD;
+				createdCard.renderer.material.mainTexture = this.sevenD;
 			}
 			if (this.secondDealerHandNumber == 8)
 			{
-				gameObject3.renderer.material.mainTexture = this.eightD;
+				createdCard.renderer.material.mainTexture = this.eightD;
 			}
 			if (this.secondDealerHandNumber == 9)
 			{
-				gameObject3.renderer.material.mainTexture = this.nineD;
+				createdCard.renderer.material.mainTexture = this.nineD;
 			}
 			if (this.secondDealerHandNumber == 10)
 			{
-				gameObject3.renderer.material.mainTexture = this.tenD;
+				createdCard.renderer.material.mainTexture = this.tenD;
 			}
 			if (this.secondDealerHandNumber == 11)
 			{
-				gameObject3.renderer.material.mainTexture = this.elevenD;
+				createdCard.renderer.material.mainTexture = this.elevenD;
 			}
 			if (this.secondDealerHandNumber == 12)
 			{
-				gameObject3.renderer.material.mainTexture = this.twelveD;
+				createdCard.renderer.material.mainTexture = this.twelveD;
 			}
 			if (this.secondDealerHandNumber == 13)
 			{
-				gameObject3.renderer.material.mainTexture = this.thirteenD;
+				createdCard.renderer.material.mainTexture = this.thirteenD;
 			}
 		}
-	}
-	
-	public virtual void  Main ()
-	{
 	}
 }

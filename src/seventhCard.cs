@@ -160,7 +160,7 @@ public class seventhCard : MonoBehaviour
 		)
 		||
 		(
-		Boo.Lang.Runtime.RuntimeServices.EqualityOperator(hand1.dealerHandType, seventhPlayerHandType) && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(hand1.dealerHandNumber, seventhPlayerHandNumber)
+		object.Equals(hand1.dealerHandType, seventhPlayerHandType) && object.Equals(hand1.dealerHandNumber, seventhPlayerHandNumber)
 		)
 		||
 		(

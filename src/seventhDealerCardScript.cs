@@ -91,10 +91,10 @@ public class seventhDealerCardScript : MonoBehaviour
 		fifthCard hand5 = (fifthCard)BG.GetComponent(typeof(fifthCard));
 		sixthCard hand6 = (sixthCard)BG.GetComponent(typeof(sixthCard));
 		seventhCard hand7 = (seventhCard)BG.GetComponent(typeof(seventhCard));
-		thirdCardDealerScript seventhDealer3 = (thirdCardDealerScript)BG.GetComponent(typeof(thirdCardDealerScript));
-		fourthDealerCardScript seventhDealer4 = (fourthDealerCardScript)BG.GetComponent(typeof(fourthDealerCardScript));
-		fifthDealerCardScript seventhDealer5 = (fifthDealerCardScript)BG.GetComponent(typeof(fifthDealerCardScript));
-		sixthDealerCardScript seventhDealer6 = (sixthDealerCardScript)BG.GetComponent(typeof(sixthDealerCardScript));
+		thirdCardDealerScript thirdDealer = (thirdCardDealerScript)BG.GetComponent(typeof(thirdCardDealerScript));
+		fourthDealerCardScript fourthDealer = (fourthDealerCardScript)BG.GetComponent(typeof(fourthDealerCardScript));
+		fifthDealerCardScript fifthDealer = (fifthDealerCardScript)BG.GetComponent(typeof(fifthDealerCardScript));
+		sixthDealerCardScript sixthDealer = (sixthDealerCardScript)BG.GetComponent(typeof(sixthDealerCardScript));
 		secondCardDealerScript secondDealer = (secondCardDealerScript)BG.GetComponent(typeof(secondCardDealerScript));
 		firstDealerCard firstDealer = (firstDealerCard)BG.GetComponent(typeof(firstDealerCard));
 		
@@ -153,7 +153,7 @@ public class seventhDealerCardScript : MonoBehaviour
 		)
 		||
 		(
-		Boo.Lang.Runtime.RuntimeServices.EqualityOperator(hand1.dealerHandType, seventhDealerHandType) && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(hand1.dealerHandNumber, seventhDealerHandNumber)
+		object.Equals(hand1.dealerHandType, seventhDealerHandType) && object.Equals(hand1.dealerHandNumber, seventhDealerHandNumber)
 		)
 		||
 		(
@@ -177,19 +177,19 @@ public class seventhDealerCardScript : MonoBehaviour
 		)
 		||
 		(
-		(seventhDealer3.thirdDealerHandType == seventhDealerHandType) && (seventhDealer3.thirdDealerHandNumber == seventhDealerHandNumber)
+		(thirdDealer.thirdDealerHandType == seventhDealerHandType) && (thirdDealer.thirdDealerHandNumber == seventhDealerHandNumber)
 		)
 		||
 		(
-		(seventhDealer4.fourthDealerHandNumber == seventhDealerHandNumber) && (seventhDealer4.fourthDealerHandType == seventhDealerHandType)
+		(fourthDealer.fourthDealerHandNumber == seventhDealerHandNumber) && (fourthDealer.fourthDealerHandType == seventhDealerHandType)
 		)
 		||
 		(
-		(seventhDealer5.fifthDealerHandNumber == seventhDealerHandNumber) && (seventhDealer5.fifthDealerHandType == seventhDealerHandType)
+		(fifthDealer.fifthDealerHandNumber == seventhDealerHandNumber) && (fifthDealer.fifthDealerHandType == seventhDealerHandType)
 		)
 		||
 		(
-		(seventhDealer6.sixthDealerHandNumber == seventhDealerHandNumber) && (seventhDealer6.sixthDealerHandType == seventhDealerHandType)
+		(sixthDealer.sixthDealerHandNumber == seventhDealerHandNumber) && (sixthDealer.sixthDealerHandType == seventhDealerHandType)
 		)
 		||
 		(

@@ -124,22 +124,18 @@ public class sixthCard : MonoBehaviour
 
 	public GameObject cardSixth;
 
-	public sixthCard()
-	{
-	}
-
 	public virtual void Start()
 	{
 	}
 
 	public virtual void Update()
 	{
-		GameObject gameObject = GameObject.Find("BG");
-		ScriptBJ scriptBJ = gameObject.GetComponent<ScriptBJ>();
-		thirdCardScript thirdCardScript = gameObject.GetComponent<thirdCardScript>();
-		fourthCard fourthCard = gameObject.GetComponent<fourthCard>();
-		fifthCard fifthCard = gameObject.GetComponent<fifthCard>();
-		firstDealerCard firstDealerCard = gameObject.GetComponent<firstDealerCard>();
+		GameObject BG = GameObject.Find("BG");
+		ScriptBJ scriptBJ = BG.GetComponent<ScriptBJ>();
+		thirdCardScript thirdCardScript = BG.GetComponent<thirdCardScript>();
+		fourthCard fourthCard = BG.GetComponent<fourthCard>();
+		fifthCard fifthCard = BG.GetComponent<fifthCard>();
+		firstDealerCard firstDealerCard = BG.GetComponent<firstDealerCard>();
 		bool newValuesExtracted = false;
 		if (MakeThe6th)
 		{
@@ -216,20 +212,20 @@ public class sixthCard : MonoBehaviour
 		{
 			sixthPlayerHandNumber = 13;
 		}
-		GameObject gameObject2 = default(GameObject);
+		GameObject createdCard = null;
 		if (makeThePlayerSixthCard)
 		{
-			gameObject2 = (GameObject)UnityEngine.Object.Instantiate(cardSixth, new Vector3(base.transform.position.x + 5.6f, base.transform.position.y + 1f, base.transform.position.z + 0.2f), Quaternion.identity);
+			createdCard = (GameObject)UnityEngine.Object.Instantiate(cardSixth, new Vector3(base.transform.position.x + 5.6f, base.transform.position.y + 1f, base.transform.position.z + 0.2f), Quaternion.identity);
 			makeThePlayerSixthCard = false;
 			isNotCrated = true;
 		}
 		if (newValuesExtracted)
 		{
-			if ((scriptBJ.playerHandType == sixthPlayerHandType && scriptBJ.playerHandNumber == sixthPlayerHandNumber) || (scriptBJ.secondplayerHandNumber == sixthPlayerHandNumber && scriptBJ.secondplayerHandType == sixthPlayerHandType) || (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(scriptBJ.dealerHandType, sixthPlayerHandType) && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(scriptBJ.dealerHandNumber, sixthPlayerHandNumber)) || (thirdCardScript.thirdPlayerHandType == sixthPlayerHandType && thirdCardScript.thirdPlayerHandNumber == sixthPlayerHandNumber) || (fourthCard.fourthPlayerHandType == sixthPlayerHandType && fourthCard.fourthPlayerHandNumber == sixthPlayerHandNumber) || (fifthCard.fifthPlayerHandNumber == sixthPlayerHandNumber && fifthCard.fifthPlayerHandType == sixthPlayerHandType) || (firstDealerCard.firstDealerHandType == sixthPlayerHandType && firstDealerCard.firstDealerHandNumber == sixthPlayerHandNumber))
+			if ((scriptBJ.playerHandType == sixthPlayerHandType && scriptBJ.playerHandNumber == sixthPlayerHandNumber) || (scriptBJ.secondplayerHandNumber == sixthPlayerHandNumber && scriptBJ.secondplayerHandType == sixthPlayerHandType) || (object.Equals(scriptBJ.dealerHandType, sixthPlayerHandType) && object.Equals(scriptBJ.dealerHandNumber, sixthPlayerHandNumber)) || (thirdCardScript.thirdPlayerHandType == sixthPlayerHandType && thirdCardScript.thirdPlayerHandNumber == sixthPlayerHandNumber) || (fourthCard.fourthPlayerHandType == sixthPlayerHandType && fourthCard.fourthPlayerHandNumber == sixthPlayerHandNumber) || (fifthCard.fifthPlayerHandNumber == sixthPlayerHandNumber && fifthCard.fifthPlayerHandType == sixthPlayerHandType) || (firstDealerCard.firstDealerHandType == sixthPlayerHandType && firstDealerCard.firstDealerHandNumber == sixthPlayerHandNumber))
 			{
 				UnityEngine.Debug.Log("the same");
-				GameObject gameObject3 = GameObject.Find("sixthCard(Clone)");
-				UnityEngine.Object.Destroy(gameObject3);
+				GameObject clone6th = GameObject.Find("sixthCard(Clone)");
+				UnityEngine.Object.Destroy(clone6th);
 				MakeThe6th = true;
 			}
 			else if (!isNotCrated)
@@ -237,7 +233,7 @@ public class sixthCard : MonoBehaviour
 				makeThePlayerSixthCard = true;
 			}
 		}
-		if (gameObject2 == null)
+		if (createdCard == null)
 		{
 			return;
 		}
@@ -245,225 +241,221 @@ public class sixthCard : MonoBehaviour
 		{
 			if (sixthPlayerHandNumber == 1)
 			{
-				gameObject2.GetComponent<Renderer>().material.mainTexture = this.AS;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.AS;
 			}
 			if (sixthPlayerHandNumber == 2)
 			{
-				gameObject2.GetComponent<Renderer>().material.mainTexture = this.twoS;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.twoS;
 			}
 			if (sixthPlayerHandNumber == 3)
 			{
-				gameObject2.GetComponent<Renderer>().material.mainTexture = this.threeS;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.threeS;
 			}
 			if (sixthPlayerHandNumber == 4)
 			{
-				gameObject2.GetComponent<Renderer>().material.mainTexture = this.fourS;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.fourS;
 			}
 			if (sixthPlayerHandNumber == 5)
 			{
-				gameObject2.GetComponent<Renderer>().material.mainTexture = this.fiveS;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.fiveS;
 			}
 			if (sixthPlayerHandNumber == 6)
 			{
-				gameObject2.GetComponent<Renderer>().material.mainTexture = this.sixS;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.sixS;
 			}
 			if (sixthPlayerHandNumber == 7)
 			{
-				gameObject2.GetComponent<Renderer>().material.mainTexture = this.sevenS;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.sevenS;
 			}
 			if (sixthPlayerHandNumber == 8)
 			{
-				gameObject2.GetComponent<Renderer>().material.mainTexture = this.eightS;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.eightS;
 			}
 			if (sixthPlayerHandNumber == 9)
 			{
-				gameObject2.GetComponent<Renderer>().material.mainTexture = this.nineS;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.nineS;
 			}
 			if (sixthPlayerHandNumber == 10)
 			{
-				gameObject2.GetComponent<Renderer>().material.mainTexture = this.tenS;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.tenS;
 			}
 			if (sixthPlayerHandNumber == 11)
 			{
-				gameObject2.GetComponent<Renderer>().material.mainTexture = this.elevenS;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.elevenS;
 			}
 			if (sixthPlayerHandNumber == 12)
 			{
-				gameObject2.GetComponent<Renderer>().material.mainTexture = this.twelveS;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.twelveS;
 			}
 			if (sixthPlayerHandNumber == 13)
 			{
-				gameObject2.GetComponent<Renderer>().material.mainTexture = this.thirteenS;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.thirteenS;
 			}
 		}
 		if (sixthPlayerHandType == 2)
 		{
 			if (sixthPlayerHandNumber == 1)
 			{
-				gameObject2.GetComponent<Renderer>().material.mainTexture = this.Ah;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.Ah;
 			}
 			if (sixthPlayerHandNumber == 2)
 			{
-				gameObject2.GetComponent<Renderer>().material.mainTexture = this.twoH;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.twoH;
 			}
 			if (sixthPlayerHandNumber == 3)
 			{
-				gameObject2.GetComponent<Renderer>().material.mainTexture = this.threeH;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.threeH;
 			}
 			if (sixthPlayerHandNumber == 4)
 			{
-				gameObject2.GetComponent<Renderer>().material.mainTexture = this.fourH;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.fourH;
 			}
 			if (sixthPlayerHandNumber == 5)
 			{
-				gameObject2.GetComponent<Renderer>().material.mainTexture = this.fiveH;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.fiveH;
 			}
 			if (sixthPlayerHandNumber == 6)
 			{
-				gameObject2.GetComponent<Renderer>().material.mainTexture = this.sixH;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.sixH;
 			}
 			if (sixthPlayerHandNumber == 7)
 			{
-				gameObject2.GetComponent<Renderer>().material.mainTexture = this.sevenH;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.sevenH;
 			}
 			if (sixthPlayerHandNumber == 8)
 			{
-				gameObject2.GetComponent<Renderer>().material.mainTexture = this.eightH;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.eightH;
 			}
 			if (sixthPlayerHandNumber == 9)
 			{
-				gameObject2.GetComponent<Renderer>().material.mainTexture = this.nineH;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.nineH;
 			}
 			if (sixthPlayerHandNumber == 10)
 			{
-				gameObject2.GetComponent<Renderer>().material.mainTexture = this.tenH;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.tenH;
 			}
 			if (sixthPlayerHandNumber == 11)
 			{
-				gameObject2.GetComponent<Renderer>().material.mainTexture = this.elevenH;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.elevenH;
 			}
 			if (sixthPlayerHandNumber == 12)
 			{
-				gameObject2.GetComponent<Renderer>().material.mainTexture = this.twelveH;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.twelveH;
 			}
 			if (sixthPlayerHandNumber == 13)
 			{
-				gameObject2.GetComponent<Renderer>().material.mainTexture = this.thirteenH;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.thirteenH;
 			}
 		}
 		if (sixthPlayerHandType == 3)
 		{
 			if (sixthPlayerHandNumber == 1)
 			{
-				gameObject2.GetComponent<Renderer>().material.mainTexture = this.AC;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.AC;
 			}
 			if (sixthPlayerHandNumber == 2)
 			{
-				gameObject2.GetComponent<Renderer>().material.mainTexture = this.twoC;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.twoC;
 			}
 			if (sixthPlayerHandNumber == 3)
 			{
-				gameObject2.GetComponent<Renderer>().material.mainTexture = this.threeC;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.threeC;
 			}
 			if (sixthPlayerHandNumber == 4)
 			{
-				gameObject2.GetComponent<Renderer>().material.mainTexture = this.fourC;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.fourC;
 			}
 			if (sixthPlayerHandNumber == 5)
 			{
-				gameObject2.GetComponent<Renderer>().material.mainTexture = this.fiveC;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.fiveC;
 			}
 			if (sixthPlayerHandNumber == 6)
 			{
-				gameObject2.GetComponent<Renderer>().material.mainTexture = this.sixC;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.sixC;
 			}
 			if (sixthPlayerHandNumber == 7)
 			{
-				gameObject2.GetComponent<Renderer>().material.mainTexture = this.sevenC;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.sevenC;
 			}
 			if (sixthPlayerHandNumber == 8)
 			{
-				gameObject2.GetComponent<Renderer>().material.mainTexture = this.eightC;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.eightC;
 			}
 			if (sixthPlayerHandNumber == 9)
 			{
-				gameObject2.GetComponent<Renderer>().material.mainTexture = this.nineC;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.nineC;
 			}
 			if (sixthPlayerHandNumber == 10)
 			{
-				gameObject2.GetComponent<Renderer>().material.mainTexture = this.tenC;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.tenC;
 			}
 			if (sixthPlayerHandNumber == 11)
 			{
-				gameObject2.GetComponent<Renderer>().material.mainTexture = this.elevenC;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.elevenC;
 			}
 			if (sixthPlayerHandNumber == 12)
 			{
-				gameObject2.GetComponent<Renderer>().material.mainTexture = this.twelveC;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.twelveC;
 			}
 			if (sixthPlayerHandNumber == 13)
 			{
-				gameObject2.GetComponent<Renderer>().material.mainTexture = this.thirteenC;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.thirteenC;
 			}
 		}
 		if (sixthPlayerHandType == 4)
 		{
 			if (sixthPlayerHandNumber == 1)
 			{
-				gameObject2.GetComponent<Renderer>().material.mainTexture = this.AD;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.AD;
 			}
 			if (sixthPlayerHandNumber == 2)
 			{
-				gameObject2.GetComponent<Renderer>().material.mainTexture = this.twoD;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.twoD;
 			}
 			if (sixthPlayerHandNumber == 3)
 			{
-				gameObject2.GetComponent<Renderer>().material.mainTexture = this.threeD;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.threeD;
 			}
 			if (sixthPlayerHandNumber == 4)
 			{
-				gameObject2.GetComponent<Renderer>().material.mainTexture = this.fourD;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.fourD;
 			}
 			if (sixthPlayerHandNumber == 5)
 			{
-				gameObject2.GetComponent<Renderer>().material.mainTexture = this.fiveD;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.fiveD;
 			}
 			if (sixthPlayerHandNumber == 6)
 			{
-				gameObject2.GetComponent<Renderer>().material.mainTexture = this.sixD;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.sixD;
 			}
 			if (sixthPlayerHandNumber == 7)
 			{
-				gameObject2.GetComponent<Renderer>().material.mainTexture = this.sevenD;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.sevenD;
 			}
 			if (sixthPlayerHandNumber == 8)
 			{
-				gameObject2.GetComponent<Renderer>().material.mainTexture = this.eightD;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.eightD;
 			}
 			if (sixthPlayerHandNumber == 9)
 			{
-				gameObject2.GetComponent<Renderer>().material.mainTexture = this.nineD;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.nineD;
 			}
 			if (sixthPlayerHandNumber == 10)
 			{
-				gameObject2.GetComponent<Renderer>().material.mainTexture = this.tenD;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.tenD;
 			}
 			if (sixthPlayerHandNumber == 11)
 			{
-				gameObject2.GetComponent<Renderer>().material.mainTexture = this.elevenD;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.elevenD;
 			}
 			if (sixthPlayerHandNumber == 12)
 			{
-				gameObject2.GetComponent<Renderer>().material.mainTexture = this.twelveD;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.twelveD;
 			}
 			if (sixthPlayerHandNumber == 13)
 			{
-				gameObject2.GetComponent<Renderer>().material.mainTexture = this.thirteenD;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.thirteenD;
 			}
 		}
-	}
-
-	public virtual void Main()
-	{
 	}
 }

@@ -124,28 +124,24 @@ public class sixthDealerCardScript : MonoBehaviour
 
 	public GameObject cardDealerFifth;
 
-	public sixthDealerCardScript()
-	{
-	}
-
 	public virtual void Start()
 	{
 	}
 
 	public virtual void Update()
 	{
-		GameObject gameObject = GameObject.Find("BG");
-		ScriptBJ scriptBJ = gameObject.GetComponent<ScriptBJ>();
-		thirdCardScript thirdCardScript = gameObject.GetComponent<thirdCardScript>();
-		fourthCard fourthCard = gameObject.GetComponent<fourthCard>();
-		fifthCard fifthCard = gameObject.GetComponent<fifthCard>();
-		sixthCard sixthCard = gameObject.GetComponent<sixthCard>();
-		seventhCard seventhCard = gameObject.GetComponent<seventhCard>();
-		thirdCardDealerScript thirdCardDealerScript = gameObject.GetComponent<thirdCardDealerScript>();
-		fourthDealerCardScript fourthDealerCardScript = gameObject.GetComponent<fourthDealerCardScript>();
-		fifthDealerCardScript fifthDealerCardScript = gameObject.GetComponent<fifthDealerCardScript>();
-		secondCardDealerScript secondCardDealerScript = gameObject.GetComponent<secondCardDealerScript>();
-		firstDealerCard firstDealerCard = gameObject.GetComponent<firstDealerCard>();
+		GameObject BG = GameObject.Find("BG");
+		ScriptBJ scriptBJ = BG.GetComponent<ScriptBJ>();
+		thirdCardScript thirdCardScript = BG.GetComponent<thirdCardScript>();
+		fourthCard fourthCard = BG.GetComponent<fourthCard>();
+		fifthCard fifthCard = BG.GetComponent<fifthCard>();
+		sixthCard sixthCard = BG.GetComponent<sixthCard>();
+		seventhCard seventhCard = BG.GetComponent<seventhCard>();
+		thirdCardDealerScript thirdCardDealerScript = BG.GetComponent<thirdCardDealerScript>();
+		fourthDealerCardScript fourthDealerCardScript = BG.GetComponent<fourthDealerCardScript>();
+		fifthDealerCardScript fifthDealerCardScript = BG.GetComponent<fifthDealerCardScript>();
+		secondCardDealerScript secondCardDealerScript = BG.GetComponent<secondCardDealerScript>();
+		firstDealerCard firstDealerCard = BG.GetComponent<firstDealerCard>();
 		if (MakeThe6th)
 		{
 			extractDealer6Type = UnityEngine.Random.value;
@@ -222,11 +218,11 @@ public class sixthDealerCardScript : MonoBehaviour
 		}
 		if (sixthDealerHandNumber > 0 && sixthDealerHandType > 0)
 		{
-			if ((scriptBJ.playerHandType == sixthDealerHandType && scriptBJ.playerHandNumber == sixthDealerHandNumber) || (scriptBJ.secondplayerHandNumber == sixthDealerHandNumber && scriptBJ.secondplayerHandType == sixthDealerHandType) || (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(scriptBJ.dealerHandType, sixthDealerHandType) && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(scriptBJ.dealerHandNumber, sixthDealerHandNumber)) || (thirdCardScript.thirdPlayerHandType == sixthDealerHandType && thirdCardScript.thirdPlayerHandNumber == sixthDealerHandNumber) || (fourthCard.fourthPlayerHandType == sixthDealerHandType && fourthCard.fourthPlayerHandNumber == sixthDealerHandNumber) || (fifthCard.fifthPlayerHandNumber == sixthDealerHandNumber && fifthCard.fifthPlayerHandType == sixthDealerHandType) || (sixthCard.sixthPlayerHandNumber == sixthDealerHandNumber && sixthCard.sixthPlayerHandType == sixthDealerHandType) || (seventhCard.seventhPlayerHandType == sixthDealerHandType && seventhCard.seventhPlayerHandNumber == sixthDealerHandNumber) || (thirdCardDealerScript.thirdDealerHandType == sixthDealerHandType && thirdCardDealerScript.thirdDealerHandNumber == sixthDealerHandNumber) || (fourthDealerCardScript.fourthDealerHandNumber == sixthDealerHandNumber && fourthDealerCardScript.fourthDealerHandType == sixthDealerHandType) || (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(fifthDealerCardScript.fifthDealerHandNumber, sixthDealerHandNumber) && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(fifthDealerCardScript.fifthDealerHandType, sixthDealerHandType)) || (secondCardDealerScript.secondDealerHandType == sixthDealerHandType && secondCardDealerScript.secondDealerHandNumber == sixthDealerHandNumber) || (firstDealerCard.firstDealerHandType == sixthDealerHandType && firstDealerCard.firstDealerHandNumber == sixthDealerHandNumber))
+			if ((scriptBJ.playerHandType == sixthDealerHandType && scriptBJ.playerHandNumber == sixthDealerHandNumber) || (scriptBJ.secondplayerHandNumber == sixthDealerHandNumber && scriptBJ.secondplayerHandType == sixthDealerHandType) || (object.Equals(scriptBJ.dealerHandType, sixthDealerHandType) && object.Equals(scriptBJ.dealerHandNumber, sixthDealerHandNumber)) || (thirdCardScript.thirdPlayerHandType == sixthDealerHandType && thirdCardScript.thirdPlayerHandNumber == sixthDealerHandNumber) || (fourthCard.fourthPlayerHandType == sixthDealerHandType && fourthCard.fourthPlayerHandNumber == sixthDealerHandNumber) || (fifthCard.fifthPlayerHandNumber == sixthDealerHandNumber && fifthCard.fifthPlayerHandType == sixthDealerHandType) || (sixthCard.sixthPlayerHandNumber == sixthDealerHandNumber && sixthCard.sixthPlayerHandType == sixthDealerHandType) || (seventhCard.seventhPlayerHandType == sixthDealerHandType && seventhCard.seventhPlayerHandNumber == sixthDealerHandNumber) || (thirdCardDealerScript.thirdDealerHandType == sixthDealerHandType && thirdCardDealerScript.thirdDealerHandNumber == sixthDealerHandNumber) || (fourthDealerCardScript.fourthDealerHandNumber == sixthDealerHandNumber && fourthDealerCardScript.fourthDealerHandType == sixthDealerHandType) || (fifthDealerCardScript.fifthDealerHandNumber == sixthDealerHandNumber && fifthDealerCardScript.fifthDealerHandType == sixthDealerHandType) || (secondCardDealerScript.secondDealerHandType == sixthDealerHandType && secondCardDealerScript.secondDealerHandNumber == sixthDealerHandNumber) || (firstDealerCard.firstDealerHandType == sixthDealerHandType && firstDealerCard.firstDealerHandNumber == sixthDealerHandNumber))
 			{
 				UnityEngine.Debug.Log("the same");
-				GameObject gameObject2 = GameObject.Find("sixthCardDealer(Clone)");
-				UnityEngine.Object.Destroy(gameObject2);
+				GameObject clone6th = GameObject.Find("sixthCardDealer(Clone)");
+				UnityEngine.Object.Destroy(clone6th);
 				MakeThe6th = true;
 				isNotCrated = false;
 			}
@@ -235,14 +231,14 @@ public class sixthDealerCardScript : MonoBehaviour
 				makeTheDealersixthCard = true;
 			}
 		}
-		GameObject gameObject3 = default(GameObject);
+		GameObject createdCard = null;
 		if (makeTheDealersixthCard)
 		{
-			gameObject3 = (GameObject)UnityEngine.Object.Instantiate(cardDealerFifth, new Vector3(base.transform.position.x + 5.6f, base.transform.position.y + 0.96f, base.transform.position.z + 3f), Quaternion.identity);
+			createdCard = (GameObject)UnityEngine.Object.Instantiate(cardDealerFifth, new Vector3(base.transform.position.x + 5.6f, base.transform.position.y + 0.96f, base.transform.position.z + 3f), Quaternion.identity);
 			isNotCrated = true;
 			makeTheDealersixthCard = false;
 		}
-		if (gameObject3 == null)
+		if (createdCard == null)
 		{
 			return;
 		}
@@ -250,225 +246,221 @@ public class sixthDealerCardScript : MonoBehaviour
 		{
 			if (sixthDealerHandNumber == 1)
 			{
-				gameObject3.GetComponent<Renderer>().material.mainTexture = this.AS;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.AS;
 			}
 			if (sixthDealerHandNumber == 2)
 			{
-				gameObject3.GetComponent<Renderer>().material.mainTexture = this.twoS;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.twoS;
 			}
 			if (sixthDealerHandNumber == 3)
 			{
-				gameObject3.GetComponent<Renderer>().material.mainTexture = this.threeS;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.threeS;
 			}
 			if (sixthDealerHandNumber == 4)
 			{
-				gameObject3.GetComponent<Renderer>().material.mainTexture = this.fourS;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.fourS;
 			}
 			if (sixthDealerHandNumber == 5)
 			{
-				gameObject3.GetComponent<Renderer>().material.mainTexture = this.fiveS;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.fiveS;
 			}
 			if (sixthDealerHandNumber == 6)
 			{
-				gameObject3.GetComponent<Renderer>().material.mainTexture = this.sixS;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.sixS;
 			}
 			if (sixthDealerHandNumber == 7)
 			{
-				gameObject3.GetComponent<Renderer>().material.mainTexture = this.sevenS;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.sevenS;
 			}
 			if (sixthDealerHandNumber == 8)
 			{
-				gameObject3.GetComponent<Renderer>().material.mainTexture = this.eightS;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.eightS;
 			}
 			if (sixthDealerHandNumber == 9)
 			{
-				gameObject3.GetComponent<Renderer>().material.mainTexture = this.nineS;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.nineS;
 			}
 			if (sixthDealerHandNumber == 10)
 			{
-				gameObject3.GetComponent<Renderer>().material.mainTexture = this.tenS;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.tenS;
 			}
 			if (sixthDealerHandNumber == 11)
 			{
-				gameObject3.GetComponent<Renderer>().material.mainTexture = this.elevenS;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.elevenS;
 			}
 			if (sixthDealerHandNumber == 12)
 			{
-				gameObject3.GetComponent<Renderer>().material.mainTexture = this.twelveS;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.twelveS;
 			}
 			if (sixthDealerHandNumber == 13)
 			{
-				gameObject3.GetComponent<Renderer>().material.mainTexture = this.thirteenS;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.thirteenS;
 			}
 		}
 		if (sixthDealerHandType == 2)
 		{
 			if (sixthDealerHandNumber == 1)
 			{
-				gameObject3.GetComponent<Renderer>().material.mainTexture = this.Ah;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.Ah;
 			}
 			if (sixthDealerHandNumber == 2)
 			{
-				gameObject3.GetComponent<Renderer>().material.mainTexture = this.twoH;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.twoH;
 			}
 			if (sixthDealerHandNumber == 3)
 			{
-				gameObject3.GetComponent<Renderer>().material.mainTexture = this.threeH;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.threeH;
 			}
 			if (sixthDealerHandNumber == 4)
 			{
-				gameObject3.GetComponent<Renderer>().material.mainTexture = this.fourH;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.fourH;
 			}
 			if (sixthDealerHandNumber == 5)
 			{
-				gameObject3.GetComponent<Renderer>().material.mainTexture = this.fiveH;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.fiveH;
 			}
 			if (sixthDealerHandNumber == 6)
 			{
-				gameObject3.GetComponent<Renderer>().material.mainTexture = this.sixH;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.sixH;
 			}
 			if (sixthDealerHandNumber == 7)
 			{
-				gameObject3.GetComponent<Renderer>().material.mainTexture = this.sevenH;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.sevenH;
 			}
 			if (sixthDealerHandNumber == 8)
 			{
-				gameObject3.GetComponent<Renderer>().material.mainTexture = this.eightH;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.eightH;
 			}
 			if (sixthDealerHandNumber == 9)
 			{
-				gameObject3.GetComponent<Renderer>().material.mainTexture = this.nineH;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.nineH;
 			}
 			if (sixthDealerHandNumber == 10)
 			{
-				gameObject3.GetComponent<Renderer>().material.mainTexture = this.tenH;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.tenH;
 			}
 			if (sixthDealerHandNumber == 11)
 			{
-				gameObject3.GetComponent<Renderer>().material.mainTexture = this.elevenH;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.elevenH;
 			}
 			if (sixthDealerHandNumber == 12)
 			{
-				gameObject3.GetComponent<Renderer>().material.mainTexture = this.twelveH;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.twelveH;
 			}
 			if (sixthDealerHandNumber == 13)
 			{
-				gameObject3.GetComponent<Renderer>().material.mainTexture = this.thirteenH;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.thirteenH;
 			}
 		}
 		if (sixthDealerHandType == 3)
 		{
 			if (sixthDealerHandNumber == 1)
 			{
-				gameObject3.GetComponent<Renderer>().material.mainTexture = this.AC;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.AC;
 			}
 			if (sixthDealerHandNumber == 2)
 			{
-				gameObject3.GetComponent<Renderer>().material.mainTexture = this.twoC;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.twoC;
 			}
 			if (sixthDealerHandNumber == 3)
 			{
-				gameObject3.GetComponent<Renderer>().material.mainTexture = this.threeC;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.threeC;
 			}
 			if (sixthDealerHandNumber == 4)
 			{
-				gameObject3.GetComponent<Renderer>().material.mainTexture = this.fourC;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.fourC;
 			}
 			if (sixthDealerHandNumber == 5)
 			{
-				gameObject3.GetComponent<Renderer>().material.mainTexture = this.fiveC;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.fiveC;
 			}
 			if (sixthDealerHandNumber == 6)
 			{
-				gameObject3.GetComponent<Renderer>().material.mainTexture = this.sixC;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.sixC;
 			}
 			if (sixthDealerHandNumber == 7)
 			{
-				gameObject3.GetComponent<Renderer>().material.mainTexture = this.sevenC;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.sevenC;
 			}
 			if (sixthDealerHandNumber == 8)
 			{
-				gameObject3.GetComponent<Renderer>().material.mainTexture = this.eightC;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.eightC;
 			}
 			if (sixthDealerHandNumber == 9)
 			{
-				gameObject3.GetComponent<Renderer>().material.mainTexture = this.nineC;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.nineC;
 			}
 			if (sixthDealerHandNumber == 10)
 			{
-				gameObject3.GetComponent<Renderer>().material.mainTexture = this.tenC;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.tenC;
 			}
 			if (sixthDealerHandNumber == 11)
 			{
-				gameObject3.GetComponent<Renderer>().material.mainTexture = this.elevenC;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.elevenC;
 			}
 			if (sixthDealerHandNumber == 12)
 			{
-				gameObject3.GetComponent<Renderer>().material.mainTexture = this.twelveC;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.twelveC;
 			}
 			if (sixthDealerHandNumber == 13)
 			{
-				gameObject3.GetComponent<Renderer>().material.mainTexture = this.thirteenC;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.thirteenC;
 			}
 		}
 		if (sixthDealerHandType == 4)
 		{
 			if (sixthDealerHandNumber == 1)
 			{
-				gameObject3.GetComponent<Renderer>().material.mainTexture = this.AD;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.AD;
 			}
 			if (sixthDealerHandNumber == 2)
 			{
-				gameObject3.GetComponent<Renderer>().material.mainTexture = this.twoD;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.twoD;
 			}
 			if (sixthDealerHandNumber == 3)
 			{
-				gameObject3.GetComponent<Renderer>().material.mainTexture = this.threeD;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.threeD;
 			}
 			if (sixthDealerHandNumber == 4)
 			{
-				gameObject3.GetComponent<Renderer>().material.mainTexture = this.fourD;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.fourD;
 			}
 			if (sixthDealerHandNumber == 5)
 			{
-				gameObject3.GetComponent<Renderer>().material.mainTexture = this.fiveD;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.fiveD;
 			}
 			if (sixthDealerHandNumber == 6)
 			{
-				gameObject3.GetComponent<Renderer>().material.mainTexture = this.sixD;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.sixD;
 			}
 			if (sixthDealerHandNumber == 7)
 			{
-				gameObject3.GetComponent<Renderer>().material.mainTexture = this.sevenD;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.sevenD;
 			}
 			if (sixthDealerHandNumber == 8)
 			{
-				gameObject3.GetComponent<Renderer>().material.mainTexture = this.eightD;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.eightD;
 			}
 			if (sixthDealerHandNumber == 9)
 			{
-				gameObject3.GetComponent<Renderer>().material.mainTexture = this.nineD;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.nineD;
 			}
 			if (sixthDealerHandNumber == 10)
 			{
-				gameObject3.GetComponent<Renderer>().material.mainTexture = this.tenD;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.tenD;
 			}
 			if (sixthDealerHandNumber == 11)
 			{
-				gameObject3.GetComponent<Renderer>().material.mainTexture = this.elevenD;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.elevenD;
 			}
 			if (sixthDealerHandNumber == 12)
 			{
-				gameObject3.GetComponent<Renderer>().material.mainTexture = this.twelveD;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.twelveD;
 			}
 			if (sixthDealerHandNumber == 13)
 			{
-				gameObject3.GetComponent<Renderer>().material.mainTexture = this.thirteenD;
+				createdCard.GetComponent<Renderer>().material.mainTexture = this.thirteenD;
 			}
 		}
-	}
-
-	public virtual void Main()
-	{
 	}
 }

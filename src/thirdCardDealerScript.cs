@@ -112,14 +112,14 @@ public class thirdCardDealerScript : MonoBehaviour {
 		// returns null otherwise and the GetComponent call throws. These lookups repeat every
 		// frame.
 		GameObject BG = GameObject.Find ("BG"); 
-		ScriptBJ eScript = (ScriptBJ) BG.GetComponent (typeof(ScriptBJ));
-		thirdCardScript eScript2 = (thirdCardScript) BG.GetComponent (typeof(thirdCardScript));
-		fourthCard eScript3 = (fourthCard) BG.GetComponent (typeof(fourthCard));
-		fifthCard eScript4 = (fifthCard) BG.GetComponent (typeof(fifthCard));
-		sixthCard eScript5 = (sixthCard) BG.GetComponent (typeof(sixthCard));
-		seventhCard eScript6 = (seventhCard) BG.GetComponent (typeof(seventhCard));
-		secondCardDealerScript eScript7 = (secondCardDealerScript) BG.GetComponent (typeof(secondCardDealerScript));
-		firstDealerCard eScript8 = (firstDealerCard) BG.GetComponent (typeof(firstDealerCard));
+		ScriptBJ scriptBJ = (ScriptBJ) BG.GetComponent (typeof(ScriptBJ));
+		thirdCardScript thirdCardScript = (thirdCardScript) BG.GetComponent (typeof(thirdCardScript));
+		fourthCard fourthCard = (fourthCard) BG.GetComponent (typeof(fourthCard));
+		fifthCard fifthCard = (fifthCard) BG.GetComponent (typeof(fifthCard));
+		sixthCard sixthCard = (sixthCard) BG.GetComponent (typeof(sixthCard));
+		seventhCard seventhCard = (seventhCard) BG.GetComponent (typeof(seventhCard));
+		secondCardDealerScript secondCardDealerScript = (secondCardDealerScript) BG.GetComponent (typeof(secondCardDealerScript));
+		firstDealerCard firstDealerCard = (firstDealerCard) BG.GetComponent (typeof(firstDealerCard));
 
 		//-get 3rd dealer card type and number
 		if(makeThe3rd == true)
@@ -206,16 +206,16 @@ public class thirdCardDealerScript : MonoBehaviour {
 		//if card is repeated make a new one
 		if( thirdDealerHandType > 0 && thirdDealerHandNumber > 0 )
 		{
-			if( eScript.playerHandType == thirdDealerHandType && eScript.playerHandNumber == thirdDealerHandNumber || 
-			    eScript.secondplayerHandNumber == thirdDealerHandNumber && eScript.secondplayerHandType == thirdDealerHandType ||
-			    object.Equals(eScript.dealerHandType, thirdDealerHandType) && object.Equals(eScript.dealerHandNumber, thirdDealerHandNumber)	||
-			    eScript2.thirdPlayerHandType == thirdDealerHandType && eScript2.thirdPlayerHandNumber == thirdDealerHandNumber	||
-			    eScript3.fourthPlayerHandType == thirdDealerHandType && eScript3.fourthPlayerHandNumber == thirdDealerHandNumber	||
-			    eScript4.fifthPlayerHandNumber == thirdDealerHandNumber && eScript4.fifthPlayerHandType == thirdDealerHandType	||
-			    eScript5.sixthPlayerHandNumber == thirdDealerHandNumber && eScript5.sixthPlayerHandType == thirdDealerHandType	||
-			    eScript6.seventhPlayerHandType == thirdDealerHandType && eScript6.seventhPlayerHandNumber == thirdDealerHandNumber ||
-			    eScript7.secondDealerHandType == thirdDealerHandType && eScript7.secondDealerHandNumber == thirdDealerHandNumber ||
-			    eScript8.firstDealerHandType == thirdDealerHandType && eScript8.firstDealerHandNumber == thirdDealerHandNumber
+			if( scriptBJ.playerHandType == thirdDealerHandType && scriptBJ.playerHandNumber == thirdDealerHandNumber || 
+			    scriptBJ.secondplayerHandNumber == thirdDealerHandNumber && scriptBJ.secondplayerHandType == thirdDealerHandType ||
+			    object.Equals(scriptBJ.dealerHandType, thirdDealerHandType) && object.Equals(scriptBJ.dealerHandNumber, thirdDealerHandNumber)	||
+			    thirdCardScript.thirdPlayerHandType == thirdDealerHandType && thirdCardScript.thirdPlayerHandNumber == thirdDealerHandNumber	||
+			    fourthCard.fourthPlayerHandType == thirdDealerHandType && fourthCard.fourthPlayerHandNumber == thirdDealerHandNumber	||
+			    fifthCard.fifthPlayerHandNumber == thirdDealerHandNumber && fifthCard.fifthPlayerHandType == thirdDealerHandType	||
+			    sixthCard.sixthPlayerHandNumber == thirdDealerHandNumber && sixthCard.sixthPlayerHandType == thirdDealerHandType	||
+			    seventhCard.seventhPlayerHandType == thirdDealerHandType && seventhCard.seventhPlayerHandNumber == thirdDealerHandNumber ||
+			    secondCardDealerScript.secondDealerHandType == thirdDealerHandType && secondCardDealerScript.secondDealerHandNumber == thirdDealerHandNumber ||
+			    firstDealerCard.firstDealerHandType == thirdDealerHandType && firstDealerCard.firstDealerHandNumber == thirdDealerHandNumber
 			    )
 			{
 				// On a repeat, the existing clone found by the name thirdCardDealer(Clone) is

@@ -111,8 +111,8 @@ public class thirdCardScript : MonoBehaviour {
 		// Requires an active object named BG with ScriptBJ and firstDealerCard; otherwise Find
 		// returns null and GetComponent throws.
 		GameObject BG = GameObject.Find ("BG"); 
-		ScriptBJ eScript = (ScriptBJ) BG.GetComponent (typeof(ScriptBJ));
-		firstDealerCard eScript2 = (firstDealerCard) BG.GetComponent (typeof(firstDealerCard));
+		ScriptBJ scriptBJ = (ScriptBJ) BG.GetComponent (typeof(ScriptBJ));
+		firstDealerCard firstDealerCard = (firstDealerCard) BG.GetComponent (typeof(firstDealerCard));
 		
 		//-get 3rd player card type and number
 		bool newDraw = false;
@@ -214,10 +214,10 @@ public class thirdCardScript : MonoBehaviour {
 		//if card is repeated make a new one
 		if(newDraw == true)
 		{
-			if(		eScript.playerHandType == thirdPlayerHandType && eScript.playerHandNumber == thirdPlayerHandNumber || 
-				eScript.secondplayerHandNumber == thirdPlayerHandNumber && eScript.secondplayerHandType == thirdPlayerHandType||
-				object.Equals(eScript.dealerHandType, thirdPlayerHandType) && object.Equals(eScript.dealerHandNumber, thirdPlayerHandNumber)	||
-				eScript2.firstDealerHandType == thirdPlayerHandType && eScript2.firstDealerHandNumber == thirdPlayerHandNumber )
+			if(		scriptBJ.playerHandType == thirdPlayerHandType && scriptBJ.playerHandNumber == thirdPlayerHandNumber || 
+				scriptBJ.secondplayerHandNumber == thirdPlayerHandNumber && scriptBJ.secondplayerHandType == thirdPlayerHandType||
+				object.Equals(scriptBJ.dealerHandType, thirdPlayerHandType) && object.Equals(scriptBJ.dealerHandNumber, thirdPlayerHandNumber)	||
+				firstDealerCard.firstDealerHandType == thirdPlayerHandType && firstDealerCard.firstDealerHandNumber == thirdPlayerHandNumber )
 			{
 				// On a repeat, any clone named thirdCard(Clone) is destroyed and three is set, so
 				// the next frame draws again; this repeats until the pair is unique.
