@@ -25,39 +25,39 @@ public class ColumnManager : MonoBehaviour
         this.gameColumns = new ColumnScript[this.numberOfColumns];
         for (int i = 0; i < this.gameColumns.Length; i++)
         {
-            GameObject gameObject = new GameObject();
-            this.gameColumns[i] = gameObject.AddComponent<ColumnScript>();
-            gameObject.transform.parent = base.transform;
-            gameObject.name = "Column " + i.ToString();
+            GameObject column = new GameObject();
+            this.gameColumns[i] = column.AddComponent<ColumnScript>();
+            column.transform.parent = transform;
+            column.name = "Column " + i.ToString();
         }
-        float num = 2.5f;
+        float firstColumnX;
         // Gives the leftmost offset so the columns centre on zero. Example with gap g: 3 columns
         // give g, 0 and -g; 4 columns give 1.5g, 0.5g, -0.5g and -1.5g.
         if (this.numberOfColumns % 2 == 1)
         {
-            num = (float)(this.numberOfColumns / 2) * GameManager3.instance.gapBetweenObjects;
+            firstColumnX = (this.numberOfColumns / 2) * GameManager3.instance.gapBetweenObjects;
         }
         else
         {
-            num = (float)(this.numberOfColumns / 2) * GameManager3.instance.gapBetweenObjects - GameManager3.instance.gapBetweenObjects * 0.5f;
+            firstColumnX = (this.numberOfColumns / 2) * GameManager3.instance.gapBetweenObjects - GameManager3.instance.gapBetweenObjects * 0.5f;
         }
         for (int j = 0; j < this.gameColumns.Length; j++)
         {
             if (j < this.numberOfColumns)
             {
                 this.gameColumns[j].columnIndex = j;
-                this.gameColumns[j].transform.localPosition = new Vector3(num - (float)j * GameManager3.instance.gapBetweenObjects, 0f, 0f);
+                this.gameColumns[j].transform.localPosition = new Vector3(firstColumnX - j * GameManager3.instance.gapBetweenObjects, 0f, 0f);
             }
             else
             {
-                UnityEngine.Object.Destroy(this.gameColumns[j].gameObject);
+                Destroy(this.gameColumns[j].gameObject);
             }
         }
-        ColumnScript[] array = this.gameColumns;
+        ColumnScript[] allColumns = this.gameColumns;
         this.gameColumns = new ColumnScript[this.numberOfColumns];
         for (int k = 0; k < this.numberOfColumns; k++)
         {
-            this.gameColumns[k] = array[k];
+            this.gameColumns[k] = allColumns[k];
         }
     }
 }

@@ -1,5 +1,4 @@
 using UnityEngine;
-using System.Security.Cryptography;
 
 public class Countdown2 : MonoBehaviour {
 	public static int score = ScoreManipulator.score;

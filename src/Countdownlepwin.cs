@@ -1,5 +1,4 @@
 using UnityEngine;
-using System.Security.Cryptography;
 using PreviewLabs;
 
 public class Countdownlepwin : MonoBehaviour {

@@ -414,13 +414,13 @@ public class MemoryPuzzle : MonoBehaviour {
 		if(this.pieceCache != null)Destroy(this.pieceCache);
 		
 		this.piecesContainer = new GameObject("piecesContainer");
-		this.piecesContainer.transform.parent = base.gameObject.transform;
+		this.piecesContainer.transform.parent = transform;
 		this.piecesContainer.transform.rotation = transform.rotation;
 		this.piecesContainer.transform.localScale = transform.localScale;
 		this.piecesContainer.transform.position = transform.position;
 		
 		this.pieceCache = new GameObject("pieceCache");
-		this.pieceCache.transform.parent = base.gameObject.transform;
+		this.pieceCache.transform.parent = transform;
 		this.pieceCache.transform.rotation = transform.rotation;
 		this.pieceCache.transform.localScale = transform.localScale;
 		this.pieceCache.transform.position = transform.position;
@@ -461,13 +461,13 @@ public class MemoryPuzzle : MonoBehaviour {
 		puzzlePiece.transform.position = PuzzlePosition(pos);
 		puzzlePiece.SetActiveRecursively(true);
 		
-		GameObject f = puzzlePiece.transform.FindChild("front").gameObject;
+		GameObject front = puzzlePiece.transform.FindChild("front").gameObject;
 
 		float px = 1.0f/this.sizeOfImages.x;
 		float py = 1.0f/this.sizeOfImages.y;		
 		// The offset is the tile index times the tile size; example: sizeOfImages (4,4) and iv
 		// (2,3) give (0.5,0.75).
-		f.renderer.material.mainTextureOffset = new Vector2((iv.x*px), (iv.y*py));
+		front.renderer.material.mainTextureOffset = new Vector2((iv.x*px), (iv.y*py));
 		
 		if(Application.platform == RuntimePlatform.Android){
 			// On Android only the card body's renderer is turned off; the front and back children
@@ -539,7 +539,7 @@ public class MemoryPuzzle : MonoBehaviour {
 		List<Vector2> ivList = new List<Vector2>();
 		for(int iy=1; iy<=this.sizeOfImages.y; iy++){
 			for(int ix=1; ix<=this.sizeOfImages.x; ix++){
-				Vector2 iv = new Vector2((float)ix, (float)iy);
+				Vector2 iv = new Vector2(ix, iy);
 				ivList.Add(iv);
 			}			
 		}
@@ -562,7 +562,7 @@ public class MemoryPuzzle : MonoBehaviour {
 					if(ivList.Count == 0){
 						for(int iy=1; iy<=this.sizeOfImages.y; iy++){
 							for(int ix=1; ix<=this.sizeOfImages.x; ix++){
-								Vector2 iv = new Vector2((float)ix, (float)iy);
+								Vector2 iv = new Vector2(ix, iy);
 								ivList.Add(iv);
 							}			
 						}
@@ -589,7 +589,7 @@ public class MemoryPuzzle : MonoBehaviour {
 					this.pieces.Add(newItem);
 				}else{
 					//create a new piece
-					newItem = (GameObject)CreateNewPiece();	
+					newItem = CreateNewPiece();	
 					newItem.name = (x)+"-"+(y);
 					if(newItem != null){								
 						InitPiece(newItem, new Vector2(x, y), iv2);									

@@ -1,5 +1,4 @@
 using UnityEngine;
-using System.Security.Cryptography;
 
 public class Rev_Mob_GameObject : MonoBehaviour {
  

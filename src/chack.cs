@@ -24,12 +24,11 @@ public class chack : MonoBehaviour
         foreach (Transform item in container.transform)
         {
 
-            Transform z = item.transform;
             // As a side effect every ball under Container is flattened to z 0, so the distance
             // test is 2D.
-            z.position = new Vector3(z.position.x, z.position.y, 0 ); // Избавляемся от проблем дистанции
+            item.position = new Vector3(item.position.x, item.position.y, 0 ); // Избавляемся от проблем дистанции
             pos.z = 0;
-            float dist = (z.position - pos).sqrMagnitude;
+            float dist = (item.position - pos).sqrMagnitude;
 
             // Squared distance 0 is this ball itself; the upper bound 0.1 means centres closer
             // than about 0.316 units.
@@ -41,14 +40,14 @@ public class chack : MonoBehaviour
                 {
 
                     ((chack)item.gameObject.GetComponent(typeof(chack))).enabled = true;
-                    Color[] _array = particle.GetComponent<ParticleAnimator>().colorAnimation;
-                    _array[0] = this.renderer.material.color;
-                    _array[1] = this.renderer.material.color;
-                    _array[2] = this.renderer.material.color;
-                    _array[3] = this.renderer.material.color;
-                    _array[4] = this.renderer.material.color;
-                    particle.GetComponent<ParticleAnimator>().colorAnimation = _array;
-                    GameObject newscoreParticle = (GameObject)Instantiate(particle, this.transform.position, this.transform.rotation);
+                    Color[] colors = particle.GetComponent<ParticleAnimator>().colorAnimation;
+                    colors[0] = this.renderer.material.color;
+                    colors[1] = this.renderer.material.color;
+                    colors[2] = this.renderer.material.color;
+                    colors[3] = this.renderer.material.color;
+                    colors[4] = this.renderer.material.color;
+                    particle.GetComponent<ParticleAnimator>().colorAnimation = colors;
+                    Instantiate(particle, this.transform.position, this.transform.rotation);
                     // count makes a ball add at most one to the tally, even if it touches several
                     // matches.
                     if (count)

@@ -33,7 +33,7 @@ public class clickdetecting : MonoBehaviour
     /// <summary>
     /// Position and colour of the last tapped ball, reused for the score popups after the delay.
     /// </summary>
-    private Vector3 @object;
+    private Vector3 ballPosition;
     void Update()
     {
         if (Input.GetButtonDown("Fire1"))
@@ -45,7 +45,7 @@ public class clickdetecting : MonoBehaviour
             if (Physics.Raycast(ray, out hit, 30) && hit.rigidbody)
             {
 
-                @object = hit.collider.transform.position;
+                ballPosition = hit.collider.transform.position;
                 color = hit.collider.renderer.material.color;
                 // Called directly so only the tapped ball is checked; chack raises destroyed in
                 // this same call if it found a match, and the test below relies on that.
@@ -59,7 +59,7 @@ public class clickdetecting : MonoBehaviour
                     // a lone tap costs nothing.
                     if (Int32.Parse(scoreText.text) >= 10)
                     {
-                        GameObject newscoreParticle = (GameObject)Instantiate(scoreParticle, @object - new Vector3(0, 0, 0.3f), Quaternion.identity);
+                        GameObject newscoreParticle = (GameObject)Instantiate(scoreParticle, ballPosition - new Vector3(0, 0, 0.3f), Quaternion.identity);
                         newscoreParticle.renderer.material = score10;
                         newscoreParticle.renderer.material.color = color;
                         scoreText.text = "" + (Int32.Parse(scoreText.text) - 10);
@@ -81,49 +81,49 @@ public class clickdetecting : MonoBehaviour
         // or 2 earns nothing.
         if (destroyed == 3)
         {
-            GameObject score1 = (GameObject)Instantiate(scoreParticle, @object - new Vector3(0, 0, 0.3f), Quaternion.identity);
+            GameObject score1 = (GameObject)Instantiate(scoreParticle, ballPosition - new Vector3(0, 0, 0.3f), Quaternion.identity);
             score1.renderer.material = score30;
             score1.renderer.material.color = color;
             scoreText.text = "" + (Int32.Parse(scoreText.text) + 30);
         }
         if (destroyed == 4)
         {
-            GameObject score2 = (GameObject)Instantiate(scoreParticle, @object - new Vector3(0, 0, 0.3f), Quaternion.identity);
+            GameObject score2 = (GameObject)Instantiate(scoreParticle, ballPosition - new Vector3(0, 0, 0.3f), Quaternion.identity);
             score2.renderer.material = score50;
             score2.renderer.material.color = color;
             scoreText.text = "" + (Int32.Parse(scoreText.text) + 50);
         }
         if (destroyed == 5)
         {
-            GameObject score3 = (GameObject)Instantiate(scoreParticle, @object - new Vector3(0, 0, 0.3f), Quaternion.identity);
+            GameObject score3 = (GameObject)Instantiate(scoreParticle, ballPosition - new Vector3(0, 0, 0.3f), Quaternion.identity);
             score3.renderer.material = score100;
             score3.renderer.material.color = color;
             scoreText.text = "" + (Int32.Parse(scoreText.text) + 100);
         }
         if (destroyed == 6)
         {
-            GameObject score4 = (GameObject)Instantiate(scoreParticle, @object - new Vector3(0, 0, 0.3f), Quaternion.identity);
+            GameObject score4 = (GameObject)Instantiate(scoreParticle, ballPosition - new Vector3(0, 0, 0.3f), Quaternion.identity);
             score4.renderer.material = score150;
             score4.renderer.material.color = color;
             scoreText.text = "" + (Int32.Parse(scoreText.text) + 150);
         }
         if (destroyed == 7)
         {
-            GameObject score5 = (GameObject)Instantiate(scoreParticle, @object - new Vector3(0, 0, 0.3f), Quaternion.identity);
+            GameObject score5 = (GameObject)Instantiate(scoreParticle, ballPosition - new Vector3(0, 0, 0.3f), Quaternion.identity);
             score5.renderer.material = score200;
             score5.renderer.material.color = color;
             scoreText.text = "" + (Int32.Parse(scoreText.text) + 200);
         }
         if (destroyed == 8)
         {
-            GameObject score6 = (GameObject)Instantiate(scoreParticle, @object - new Vector3(0, 0, 0.3f), Quaternion.identity);
+            GameObject score6 = (GameObject)Instantiate(scoreParticle, ballPosition - new Vector3(0, 0, 0.3f), Quaternion.identity);
             score6.renderer.material = score250;
             score6.renderer.material.color = color;
             scoreText.text = "" + (Int32.Parse(scoreText.text) + 250);
         }
         if (destroyed > 8)
         {
-            GameObject score7 = (GameObject)Instantiate(scoreParticle, @object - new Vector3(0, 0, 0.3f), Quaternion.identity);
+            GameObject score7 = (GameObject)Instantiate(scoreParticle, ballPosition - new Vector3(0, 0, 0.3f), Quaternion.identity);
             score7.renderer.material = score3000;
             score7.renderer.material.color = color;
             scoreText.text = "" + (Int32.Parse(scoreText.text) + 300);

@@ -17,7 +17,7 @@ public class killer: MonoBehaviour {
 	}
 	public virtual void OnTriggerEnter(Collider collider) {
 		if(killer.enable) {
-			Destroy(((Collider)collider).transform.gameObject);
+			Destroy(collider.transform.gameObject);
 			// With 3 lives, three escapes reach 0 and the fourth ends the game.
 			if (Int32.Parse(lives.text)>0) {
 				lives.text = "" + (Int32.Parse(lives.text)-1);

@@ -26,7 +26,7 @@ public class winLost : MonoBehaviour {
 			(container.GetComponent("instantiate") as MonoBehaviour).enabled = false;
 			
 			StartCoroutine(Destroying());
-			(this as MonoBehaviour).enabled = false;
+			enabled = false;
 		}
 		
 		// when timer ends but socres is not above 7000
@@ -46,7 +46,7 @@ public class winLost : MonoBehaviour {
 			//turn on audio volume to one
 			ballsound.volumeUp = true;
 
-			(this as MonoBehaviour).enabled = false;
+			enabled = false;
 		}
 	}
 	
@@ -65,9 +65,9 @@ public class winLost : MonoBehaviour {
 			modifiedColors[4] = child.renderer.material.color;
 			this.particle.GetComponent<ParticleAnimator>().colorAnimation = modifiedColors; 
 			
-			GameObject particle = Instantiate(this.particle, child.transform.position, child.transform.rotation) as GameObject;
+			Instantiate(this.particle, child.transform.position, child.transform.rotation);
 			yield return new WaitForSeconds(1.5f);
 		}
-		(this as MonoBehaviour).enabled = false;
+		enabled = false;
 	}
 }

@@ -5,9 +5,8 @@ public class zlock : MonoBehaviour {
 
 	public void FixedUpdate () {
 		rigidbody.position = new Vector3 (rigidbody.position.x, rigidbody.position.y, 0);
-		int zRot = 0;
 		Vector3 rotation = rigidbody.rotation.eulerAngles;
-		rotation.z = zRot;
+		rotation.z = 0;
 		rigidbody.rotation = Quaternion.Euler(rotation);
 	
 	}
