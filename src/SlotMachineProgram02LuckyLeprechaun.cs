@@ -162,7 +162,7 @@ public class SlotMachineProgram02LuckyLeprechaun : MonoBehaviour
 	private void Start()
 	{
 		winmeter.winmeter2 = 0;
-		foreach (Transform item in base.transform)
+		foreach (Transform item in transform)
 		{
 			if (item.name == "arrow_board")
 			{
@@ -233,11 +233,11 @@ public class SlotMachineProgram02LuckyLeprechaun : MonoBehaviour
 				speed3 = item;
 			}
 		}
-		UnityEngine.Object[] array = Resources.LoadAll(resourcesFolderName);
-		icons = new Texture[array.Length];
-		for (int i = 0; i < array.Length; i++)
+		UnityEngine.Object[] loadImages = Resources.LoadAll(resourcesFolderName);
+		icons = new Texture[loadImages.Length];
+		for (int i = 0; i < loadImages.Length; i++)
 		{
-			icons[i] = (Texture)array[i];
+			icons[i] = (Texture)loadImages[i];
 		}
 		mat1 = r1.renderer.material;
 		mat2 = r2.renderer.material;
@@ -254,7 +254,7 @@ public class SlotMachineProgram02LuckyLeprechaun : MonoBehaviour
 	{
 		if (count)
 		{
-			if (counting < (float)ScoreManipulator.score)
+			if (counting < ScoreManipulator.score)
 			{
 				counting += 5f;
 				score = Mathf.FloorToInt(counting);
@@ -295,8 +295,8 @@ public class SlotMachineProgram02LuckyLeprechaun : MonoBehaviour
 		{
 			StartCoroutine(Luck());
 			animation.Play();
-			base.audio.clip = leverPullClip;
-			base.audio.Play();
+			audio.clip = leverPullClip;
+			audio.Play();
 		}
 		else if (running3)
 		{
@@ -336,7 +336,7 @@ public class SlotMachineProgram02LuckyLeprechaun : MonoBehaviour
 					mat1.mainTexture = icons[index];
 				}
 			}
-			if (!(slotSpeed <= 1000f))
+			if (slotSpeed > 1000f)
 			{
 				slotSpeed = 100f;
 			}
@@ -384,10 +384,10 @@ public class SlotMachineProgram02LuckyLeprechaun : MonoBehaviour
 				running1 = false;
 				speed1.gameObject.active = false;
 				button1.gameObject.active = true;
-				if ((bool)buttonPress1Clip)
+				if (buttonPress1Clip)
 				{
-					base.audio.clip = buttonPress1Clip;
-					base.audio.Play();
+					audio.clip = buttonPress1Clip;
+					audio.Play();
 				}
 			}
 			else if (running2)
@@ -396,10 +396,10 @@ public class SlotMachineProgram02LuckyLeprechaun : MonoBehaviour
 				running2 = false;
 				speed2.gameObject.active = false;
 				button2.gameObject.active = true;
-				if ((bool)buttonPress2Clip)
+				if (buttonPress2Clip)
 				{
-					base.audio.clip = buttonPress2Clip;
-					base.audio.Play();
+					audio.clip = buttonPress2Clip;
+					audio.Play();
 				}
 			}
 			else if (running3)
@@ -409,8 +409,8 @@ public class SlotMachineProgram02LuckyLeprechaun : MonoBehaviour
 				speed3.gameObject.active = false;
 				button3.gameObject.active = true;
 				nrBoard.gameObject.active = false;
-				base.audio.clip = buttonPress1Clip;
-				base.audio.Play();
+				audio.clip = buttonPress1Clip;
+				audio.Play();
 			}
 		}
 	}
@@ -418,10 +418,10 @@ public class SlotMachineProgram02LuckyLeprechaun : MonoBehaviour
 	private IEnumerator Luck()
 	{
 		machineRuns = true;
-		if ((bool)leverPullClip)
+		if (leverPullClip)
 		{
-			base.audio.clip = leverPullClip;
-			base.audio.Play();
+			audio.clip = leverPullClip;
+			audio.Play();
 		}
 		if (!winBoardRuns)
 		{
@@ -445,10 +445,10 @@ public class SlotMachineProgram02LuckyLeprechaun : MonoBehaviour
 		speed1.gameObject.active = false;
 		button1.gameObject.active = true;
 		running1 = false;
-		if ((bool)rollStopClip)
+		if (rollStopClip)
 		{
-			base.audio.clip = rollStopClip;
-			base.audio.Play();
+			audio.clip = rollStopClip;
+			audio.Play();
 		}
 		if (!stop)
 		{
@@ -461,10 +461,10 @@ public class SlotMachineProgram02LuckyLeprechaun : MonoBehaviour
 		speed2.gameObject.active = false;
 		button2.gameObject.active = true;
 		running2 = false;
-		if ((bool)rollStopClip)
+		if (rollStopClip)
 		{
-			base.audio.clip = rollStopClip;
-			base.audio.Play();
+			audio.clip = rollStopClip;
+			audio.Play();
 		}
 		if (!stop)
 		{
@@ -478,10 +478,10 @@ public class SlotMachineProgram02LuckyLeprechaun : MonoBehaviour
 		speed3.gameObject.active = false;
 		button3.gameObject.active = true;
 		running3 = false;
-		if ((bool)rollStopClip)
+		if (rollStopClip)
 		{
-			base.audio.clip = rollStopClip;
-			base.audio.Play();
+			audio.clip = rollStopClip;
+			audio.Play();
 		}
 		if (mat1.mainTexture.name == mat2.mainTexture.name)
 		{
@@ -506,17 +506,17 @@ public class SlotMachineProgram02LuckyLeprechaun : MonoBehaviour
 		fLight.renderer.material.SetColor("_Color", Color.white);
 		StopCoroutine("WinBoard");
 		winBoardRuns = false;
-		if ((bool)winClip)
+		if (winClip)
 		{
-			base.audio.clip = winClip;
-			base.audio.Play();
+			audio.clip = winClip;
+			audio.Play();
 		}
 		updatewinmeter2By(1500);
 		PlusScore3(howMuchIWillPlus3);
 		PreviewLabs.PlayerPrefs.SetInt("score", ScoreManipulator.score);
 		PreviewLabs.PlayerPrefs.Flush();
 		yield return new WaitForSeconds(10.5f);
-		UnityEngine.Object.Destroy(base.gameObject);
+		Destroy(gameObject);
 		Application.LoadLevel("1");
 		if (mat1.mainTexture == icons[0])
 		{
@@ -566,10 +566,10 @@ public class SlotMachineProgram02LuckyLeprechaun : MonoBehaviour
 		{
 			flashLightTurning = true;
 			fLight.renderer.material.SetColor("_Color", Color.white);
-			if ((bool)freeGameClip)
+			if (freeGameClip)
 			{
-				base.audio.clip = freeGameClip;
-				base.audio.Play();
+				audio.clip = freeGameClip;
+				audio.Play();
 			}
 			updatewinmeter2By(150);
 			PlusScore2(howMuchIWillPlus2);
@@ -586,17 +586,17 @@ public class SlotMachineProgram02LuckyLeprechaun : MonoBehaviour
 		MinusScore(howMuchIWillMinus);
 		PreviewLabs.PlayerPrefs.SetInt("score", ScoreManipulator.score);
 		PreviewLabs.PlayerPrefs.Flush();
-		if ((bool)lose1Clip && (bool)lose2Clip)
+		if (lose1Clip && lose2Clip)
 		{
 			if (Time.time % 2f < 1f)
 			{
-				base.audio.clip = lose1Clip;
+				audio.clip = lose1Clip;
 			}
 			else
 			{
-				base.audio.clip = lose2Clip;
+				audio.clip = lose2Clip;
 			}
-			base.audio.Play();
+			audio.Play();
 		}
 		yield return new WaitForSeconds(0.3f);
 	}

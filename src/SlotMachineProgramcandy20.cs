@@ -174,7 +174,7 @@ public class SlotMachineProgramcandy20 : MonoBehaviour
 		energyBar.valueMax = (PreviewLabs.PlayerPrefs.GetInt("valueMax", 200));
 		energyBar.valueCurrent = (PreviewLabs.PlayerPrefs.GetInt("valueCurrent", 0));
 			PreviewLabs.PlayerPrefs.Flush();
-		currentRenderer = GameObject.Find ("Spintex").GetComponent<MeshRenderer> () as MeshRenderer;
+		currentRenderer = GameObject.Find ("Spintex").GetComponent<MeshRenderer> ();
 				
 			
 		
@@ -186,12 +186,12 @@ public class SlotMachineProgramcandy20 : MonoBehaviour
 		
 		
 		
-		scoreText = GameObject.Find ("Score Text").GetComponent < TextMesh > () as TextMesh;
-		scoreText2 = GameObject.Find ("Score Text2").GetComponent < TextMesh > () as TextMesh;
-		Bet = GameObject.Find ("Bet").GetComponent < TextMesh > () as TextMesh;
+		scoreText = GameObject.Find ("Score Text").GetComponent < TextMesh > ();
+		scoreText2 = GameObject.Find ("Score Text2").GetComponent < TextMesh > ();
+		Bet = GameObject.Find ("Bet").GetComponent < TextMesh > ();
 		BindSettings ();
-		soundScript = gameObject.GetComponent < SoundManager > () as SoundManager;
-		soundScript2 = gameObject.GetComponent < SoundManager2 > () as SoundManager2;
+		soundScript = gameObject.GetComponent < SoundManager > ();
+		soundScript2 = gameObject.GetComponent < SoundManager2 > ();
 		soundScript.PlaySound (0, true, 0.5f);
 		soundScript.StopSound();
 		foreach(Transform go in transform)
@@ -413,7 +413,7 @@ public class SlotMachineProgramcandy20 : MonoBehaviour
 				Ray ray = Camera.mainCamera.ScreenPointToRay(Input.mousePosition);
 				if(Physics.Raycast(ray, out hit))
 				{
-					buttonPressed = hit.collider.gameObject.GetComponent<ButtonId>() as ButtonId;
+					buttonPressed = hit.collider.gameObject.GetComponent<ButtonId>();
 					if(buttonPressed != null)
 					{
 							if(buttonPressed.id == "spin")

@@ -294,14 +294,14 @@ public class SlotMachineProgramcandy20sa : MonoBehaviour
 				speed3 = go;
 		}
 
-		UnityEngine.Object[] sprites;
+		UnityEngine.Object[] loadImages;
 		// Every asset in the folder is cast to Texture, so a non-texture asset there throws here;
 		// icon order is the order LoadAll returns.
-		sprites = Resources.LoadAll(resourcesFolderName);
-		icons = new Texture[sprites.Length];
-		for (int i = 0; i < sprites.Length; i++)
+		loadImages = Resources.LoadAll(resourcesFolderName);
+		icons = new Texture[loadImages.Length];
+		for (int i = 0; i < loadImages.Length; i++)
 		{
-			icons[i] = (Texture)sprites[i];
+			icons[i] = (Texture)loadImages[i];
 		}
 		
 		// Each reel shows one texture on its own material, and the spin outcome is read back later
