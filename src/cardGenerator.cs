@@ -33,7 +33,7 @@ public class cardGenerator : MonoBehaviour {
 	
 	public void Start () {
 		// loads all the prefabs
-		uniqueCard = (UnityScript.Lang.Array)(System.Array)GameObject.FindGameObjectsWithTag("Cards");
+		uniqueCard = (UnityScript.Lang.Array)GameObject.FindGameObjectsWithTag("Cards");
 		// shuffle cards
 		for (int i = 0; i <= (uniqueCard.length - 1); i++){
 			int position = Random.Range(i, uniqueCard.length); 

@@ -11,8 +11,8 @@ public class cardReveal : MonoBehaviour {
 		
 		//loop through all children 
 		foreach (Component shadowPlane in findShadowPlane) { 
-				if ((shadowPlane as Transform).gameObject.name == "shadowPlane(Clone)"){
-					thisShadowPlane = (shadowPlane as Transform).gameObject;
+				if (shadowPlane.gameObject.name == "shadowPlane(Clone)"){
+					thisShadowPlane = shadowPlane.gameObject;
 				}
 		}
 	

@@ -184,8 +184,8 @@ public class seventhCard : MonoBehaviour
 		))
 			{
 			Debug.Log("the same");
-			GameObject seventhOutSTarted = GameObject.Find("seventhCard(Clone)");
-			Destroy(seventhOutSTarted);
+			GameObject clone7th = GameObject.Find("seventhCard(Clone)");
+			Destroy(clone7th);
 			MakeThe7th = true;
 			
 			}

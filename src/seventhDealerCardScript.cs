@@ -201,8 +201,8 @@ public class seventhDealerCardScript : MonoBehaviour
 		))
 			{
 			Debug.Log("the same");
-			GameObject seventhDealerOutSTarted = GameObject.Find("seventhCardDealer(Clone)");
-			Destroy(seventhDealerOutSTarted);
+			GameObject clone7th = GameObject.Find("seventhCardDealer(Clone)");
+			Destroy(clone7th);
 			MakeThe7th = true;
 			isNotCrated = false;
 			}
