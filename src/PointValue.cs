@@ -16,7 +16,6 @@ public class PointValue : MonoBehaviour {
 		Ray ray = new Ray(gameObject.transform.position, Vector3.back);
 		
 		RaycastHit hit;
-		hit = new RaycastHit();
 		
 
 		if (Physics.Raycast(ray, out hit, 100f))

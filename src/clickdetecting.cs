@@ -39,7 +39,7 @@ public class clickdetecting : MonoBehaviour
         if (Input.GetButtonDown("Fire1"))
         {
             var ray = GetComponent<Camera>().ScreenPointToRay(Input.mousePosition);
-            RaycastHit hit = new RaycastHit();
+            RaycastHit hit;
             // Only hits within 30 units on objects with a rigidbody count; anything else is
             // ignored.
             if (Physics.Raycast(ray, out hit, 30) && hit.rigidbody)

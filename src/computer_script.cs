@@ -682,7 +682,7 @@ public class computer_script : MonoBehaviour
 		yield return new WaitForSeconds (2);
 		if(lose){bet = 0; money =bet + money; PlayerPrefs.SetInt("money", money); Application.LoadLevel("BJ");}
 		if(win){bet *= 2; money = bet + money; PlayerPrefs.SetInt("money", money); Application.LoadLevel("BJ");}
-		if(nothing){bet = bet ; money = bet + money; PlayerPrefs.SetInt("money", money); Application.LoadLevel("BJ");}
+		if(nothing){money = bet + money; PlayerPrefs.SetInt("money", money); Application.LoadLevel("BJ");}
 				
 
 		}
