@@ -31,7 +31,7 @@ public class ColumnManager : MonoBehaviour
             column.name = "Column " + i.ToString();
         }
         float firstColumnX;
-        // Gives the leftmost offset so the columns centre on zero. Example with gap g: 3 columns
+        // Gives column 0's offset so the columns centre on zero. Example with gap g: 3 columns
         // give g, 0 and -g; 4 columns give 1.5g, 0.5g, -0.5g and -1.5g.
         if (this.numberOfColumns % 2 == 1)
         {
